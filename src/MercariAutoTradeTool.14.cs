@@ -1,0 +1,396 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+
+using Google.Apis.Sheets.v4;
+using Google.Apis.Sheets.v4.Data;
+using Google.Apis.Auth.OAuth2;
+using Google.Apis.Util.Store;
+using System.Net;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Chrome;
+using Keys = OpenQA.Selenium.Keys;
+using OpenQA.Selenium.Interactions;
+
+namespace AllInOneAutoMationTool
+{
+    public partial class MercariAutoTradeTool : Form
+    {
+        private void button88_Click(object sender, EventArgs e)
+        {
+            // All three interval boxes must be filled before anything runs. textBox72 is the fixed
+            // pause between rows. textBox71 and textBox70 are the lower and upper bounds of the
+            // random waits.
+            if (textBox72.Text.Length == 0 || textBox71.Text.Length == 0 || textBox70.Text.Length == 0)
+            {
+                MessageBox.Show("自動処理間隔時間を設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else
+            {
+                dataGridView9.Rows.Clear();
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                // The driver is reused on later clicks, so the profile path below only takes
+                // effect on the first launch.
+                if (webDriver == null)
+                {
+                    ChromeDriverService chromeDriverService = ChromeDriverService.CreateDefaultService();
+                    chromeDriverService.HideCommandPromptWindow = true;
+                    ChromeOptions chromeOptions = new ChromeOptions();
+                    string text = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                    if (textBox7.Text.Length > 0)
+                    {
+                        text = textBox7.Text;
+                    }
+                    // Opening an existing profile lets Chrome reuse that profile's logged-in
+                    // session. textBox7 overrides the default path.
+                    chromeOptions.AddArgument("user-data-dir=" + text);
+                    chromeOptions.AddArgument("--no-sandbox");
+                    chromeOptions.AddArgument("--start-maximized");
+                    webDriver = new ChromeDriver(chromeDriverService, chromeOptions);
+                }
+                List<string> list = new List<string>();
+                List<string> list2 = new List<string>();
+                bool loaded = false;
+                while (!loaded)
+                {
+                    webDriver.Url = "https://jp.mercari.com/mypage/listings/in_progress";
+                    loaded = true;
+                    // Keeps reloading while the page shows エラーが発生しました. It polls with no delay
+                    // until either the list or the error appears.
+                    while (webDriver.FindElements(By.Id("inTransaction")).Count == 0)
+                    {
+                        if (webDriver.FindElements(By.Id("my-page-main-content")).Count > 0 && webDriver.FindElement(By.Id("my-page-main-content")).Text.Contains("エラーが発生しました"))
+                        {
+                            loaded = false;
+                            break;
+                        }
+                    }
+                }
+                IWebElement webElement = webDriver.FindElement(By.Id("inTransaction"));
+                // Presses the button in the matching container again and again so more items load.
+                // It stops when the container or its button is gone, or the click throws. The 5
+                // second sleep gives each batch time to render.
+                while (true)
+                {
+                    Thread.Sleep(5000);
+                    if (webElement.FindElements(By.CssSelector("div[class='sc-bcb083e9-0 dKceNi']")).Count <= 0)
+                    {
+                        break;
+                    }
+                    IWebElement parent = webElement.FindElement(By.CssSelector("div[class='sc-bcb083e9-0 dKceNi']"));
+                    if (parent.FindElements(By.TagName("button")).Count <= 0)
+                    {
+                        break;
+                    }
+                    try
+                    {
+                        IWebElement webElement2 = parent.FindElement(By.TagName("button"));
+                        string script = $"window.scrollBy(0, {webElement2.Location.Y})";
+                        IJavaScriptExecutor obj = (IJavaScriptExecutor)webDriver;
+                        obj.ExecuteScript(script);
+                        webElement2.SendKeys(Keys.Enter);
+                    }
+                    catch
+                    {
+                        break;
+                    }
+                }
+                Thread.Sleep(5000);
+                for (int num = 0, count = webElement.FindElements(By.TagName("mer-list-item")).Count; num < count; num++)
+                {
+                    IWebElement webElement3 = webElement.FindElements(By.TagName("mer-list-item"))[num];
+                    // The third line of each item's text is its status. Items with fewer than
+                    // three lines get an empty status and are skipped.
+                    string[] array = webElement3.Text.Replace("\r\n", "\n").Split(new char[2] { '\n', '\r' });
+                    string text2 = "";
+                    if (array.Length > 2)
+                    {
+                        text2 = array[2];
+                    }
+                    if (text2.Contains("発送待ち"))
+                    {
+                        string attribute = webElement3.FindElement(By.TagName("a")).GetAttribute("href");
+                        list.Add(attribute);
+                        list2.Add(text2);
+                    }
+                }
+                for (int i = 0; i < list.Count; i++)
+                {
+                    webDriver.Url = list[i];
+                    string text3 = "";
+                    string text4 = "";
+                    string text5 = "";
+                    string text6 = "";
+                    text3 = webDriver.Url;
+                    // The last path segment is the transaction id, e.g. ".../transaction/m123"
+                    // gives "m123". Line 238 rebuilds the URL from it.
+                    text3 = text3.Split(new char[1] { '/' })[text3.Split(new char[1] { '/' }).Length - 1];
+                    while (webDriver.FindElements(By.Id("transaction-sidebar")).Count == 0)
+                    {
+                    }
+                    IWebElement webElement4 = webDriver.FindElement(By.Id("transaction-sidebar"));
+                    if (webElement4.FindElements(By.TagName("mer-list")).Count > 0)
+                    {
+                        text4 = webElement4.FindElement(By.TagName("mer-list")).Text;
+                    }
+                    // Titles and bodies are paired by the same index, so each title must have its
+                    // body at that position.
+                    for (int j = 0; j < webElement4.FindElements(By.CssSelector("span[slot='title']")).Count; j++)
+                    {
+                        if (webElement4.FindElements(By.CssSelector("span[slot='title']"))[j].Text == "購入日時")
+                        {
+                            text5 = webElement4.FindElements(By.CssSelector("span[slot='body']"))[j].Text;
+                            text5 = text5.Split(new char[1] { ' ' })[0];
+                            continue;
+                        }
+                        if (!(webElement4.FindElements(By.CssSelector("span[slot='title']"))[j].Text == "お届け先"))
+                        {
+                            continue;
+                        }
+                        IWebElement webElement5 = webElement4.FindElements(By.CssSelector("span[slot='body']"))[j];
+                        string[] array2 = webElement5.Text.Replace("\r\n", "\n").Split(new char[2] { '\n', '\r' });
+                        // The recipient name sits on the third or fourth line of the address. The
+                        // fourth wins if both contain " 様". If neither does, the name stays empty.
+                        if (array2.Length > 2)
+                        {
+                            if (array2[2].Contains(" 様"))
+                            {
+                                text6 = array2[2];
+                            }
+                        }
+                        if (array2.Length > 3)
+                        {
+                            if (array2[3].Contains(" 様"))
+                            {
+                                text6 = array2[3];
+                            }
+                        }
+                        break;
+                    }
+                    text6 = text6.Replace(" 様", "");
+                    // Columns: 0 send checkbox, 2 transaction id, 3 list text, 4 status, 5
+                    // purchase date, 6 recipient name. Column 7 is filled later with the sheet row
+                    // number.
+                    dataGridView9.Rows.Add(true, "一括送信", text3, text4, list2[i], text5, text6);
+                }
+                if (textBox74.Text != "" && textBox73.Text != "")
+                {
+                    UserCredential credential;
+                    using (FileStream stream = new FileStream("client_secret.json", FileMode.Open, FileAccess.Read))
+                    {
+                        string text7 = AppDomain.CurrentDomain.BaseDirectory;
+                        text7 = Path.Combine(text7, ".credentials/sheets.googleapis.com-dotnet-quickstart.json");
+                        // The OAuth token is cached under .credentials in the app folder. The
+                        // first run opens a browser for consent. .Result blocks the UI thread
+                        // until that finishes.
+                        credential = GoogleWebAuthorizationBroker.AuthorizeAsync(GoogleClientSecrets.Load(stream).Secrets, Scopes, "user", CancellationToken.None, new FileDataStore(text7, fullPath: true)).Result;
+                        Console.WriteLine("Credentialの保存先: " + text7);
+                    }
+                    SheetsService service = new SheetsService(new Google.Apis.Services.BaseClientService.Initializer
+                    {
+                        HttpClientInitializer = credential,
+                        ApplicationName = "test"
+                    });
+                    string text8 = textBox74.Text;
+                    text8 = text8.Replace("https://docs.google.com/spreadsheets/d/", "");
+                    text8 = text8.Split(new char[1] { '/' })[0];
+                    string range = textBox73.Text + "!A2:Y";
+                    Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.GetRequest getRequest = service.Spreadsheets.Values.Get(text8, range);
+                    ValueRange response = getRequest.Execute();
+                    IList<IList<object>> values = response.Values;
+                    ArrayList arrayList = new ArrayList();
+                    if (values != null && values.Count > 0)
+                    {
+                        for (int k = 0; k < values.Count; k++)
+                        {
+                            ArrayList arrayList2 = new ArrayList();
+                            for (int l = 0; l < values[k].Count; l++)
+                            {
+                                arrayList2.Add(values[k][l]);
+                            }
+                            // Reading stops at the first empty row, so rows below a gap are
+                            // ignored.
+                            if (values[k].Count == 0)
+                            {
+                                break;
+                            }
+                            // Rows are kept only when column F (index 5) is non-empty.
+                            if (values[k].Count > 5 && values[k][5] != null && values[k][5].ToString() != "")
+                            {
+                                arrayList.Add(arrayList2);
+                            }
+                        }
+                    }
+                    // num2 is the sheet row number written into column 7 of the grid. The range
+                    // starts at A2, so the first kept row gets 2. It counts only rows that passed
+                    // the column F filter.
+                    int num2 = 1;
+                    foreach (ArrayList item in arrayList)
+                    {
+                        num2++;
+                        for (int m = 0; m <= dataGridView9.Rows.Count - 1; m++)
+                        {
+                            // Column A of the sheet is matched against the transaction id. Column
+                            // G (index 6) replaces the grid status, so the status shown afterwards
+                            // comes from the sheet and not from the page.
+                            if (item[0].ToString() == dataGridView9.Rows[m].Cells[2].Value.ToString())
+                            {
+                                dataGridView9.Rows[m].Cells[4].Value = item[6];
+                                dataGridView9.Rows[m].Cells[7].Value = num2;
+                                break;
+                            }
+                        }
+                    }
+                    for (int num3 = dataGridView9.Rows.Count - 1; num3 >= 0; num3--)
+                    {
+                        // Iterating backwards keeps RemoveAt from shifting rows not yet visited.
+                        // Only rows whose sheet column G reads 発送連絡待ち survive. Rows with no
+                        // matching sheet row still hold the page status 発送待ち, so they are removed
+                        // too.
+                        if (dataGridView9.Rows[num3].Cells[4].Value.ToString() != "発送連絡待ち")
+                        {
+                            dataGridView9.Rows.RemoveAt(num3);
+                        }
+                    }
+                }
+                // flag skips the fixed pause before the first checked row.
+                bool flag = true;
+                for (int num4 = 0; num4 <= dataGridView9.Rows.Count - 1; num4++)
+                {
+                    DataGridViewRow dataGridViewRow = dataGridView9.Rows[num4];
+                    // Only rows whose checkbox in column 0 is ticked are processed.
+                    if (!bool.Parse(dataGridViewRow.Cells[0].Value.ToString()))
+                    {
+                        continue;
+                    }
+                    if (!flag)
+                    {
+                        int num5 = int.Parse(textBox72.Text);
+                        Thread.Sleep(1000 * num5);
+                    }
+                    flag = false;
+                    webDriver.Url = "https://jp.mercari.com/transaction/" + dataGridViewRow.Cells[2].Value.ToString();
+                    Random random = new Random();
+                    // Random.Next excludes the upper bound: with textBox71 = 3 and textBox70 = 6
+                    // the wait is 3 to 5 seconds. It throws if textBox70 is smaller than
+                    // textBox71. Non-numeric text makes int.Parse throw.
+                    int num6 = random.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
+                    Thread.Sleep(1000 * num6);
+                    while (webDriver.FindElements(By.CssSelector("div[data-testid='transaction:chat']")).Count == 0)
+                    {
+                    }
+                    IWebElement parent = webDriver.FindElement(By.CssSelector("div[data-testid='transaction:chat']"));
+                    int num7 = 0;
+                    // If any chat text already contains the message from textBox68, it is not sent
+                    // again. This keeps a rerun from posting the same message twice to a buyer.
+                    for (int num8 = 0; num8 < parent.FindElements(By.TagName("mer-text")).Count; num8++)
+                    {
+                        IWebElement webElement6 = parent.FindElements(By.TagName("mer-text"))[num8];
+                        string text9 = webElement6.Text;
+                        if (text9.Contains(textBox68.Text))
+                        {
+                            num7++;
+                            break;
+                        }
+                    }
+                    if (num7 == 0 && parent.FindElements(By.Name("chat")).Count > 0)
+                    {
+                        parent.FindElement(By.Name("chat")).SendKeys(textBox68.Text);
+                        if (parent.FindElements(By.CssSelector("div[intent='secondary']")).Count > 0 && parent.FindElement(By.CssSelector("div[intent='secondary']")).FindElements(By.TagName("button")).Count > 0)
+                        {
+                            parent.FindElement(By.CssSelector("div[intent='secondary']")).FindElement(By.TagName("button")).SendKeys(Keys.Enter);
+                        }
+                    }
+                    // Only rows whose status came from the sheet reach the shipping notice. If the
+                    // sheet step was skipped, every row still holds 発送待ち, so only the chat message
+                    // is sent.
+                    if (!(dataGridViewRow.Cells[4].Value.ToString() == "発送連絡待ち"))
+                    {
+                        continue;
+                    }
+                    num6 = random.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
+                    Thread.Sleep(1000 * num6);
+                    //連絡するボタンを押下
+                    for (int num9 = 0; num9 < webDriver.FindElements(By.TagName("div")).Count; num9++)
+                    {
+                        IWebElement webElement7 = webDriver.FindElements(By.TagName("div"))[num9];
+                        if (webElement7.Text == "商品の発送をしたので、発送通知をする")
+                        {
+                            try
+                            {
+                                if (webElement7.FindElements(By.TagName("button")).Count > 0)
+                                {
+                                    webElement7.FindElement(By.TagName("button")).SendKeys(Keys.Enter);
+                                }
+                            }
+                            catch
+                            {
+                                Actions actions = new Actions(webDriver);
+                                actions.Click(webElement7).Build().Perform();
+                            }
+                            Thread.Sleep(2000);
+                            if (webDriver.FindElements(By.CssSelector("div[data-testid='dialog-action-button']")).Count > 0)
+                            {
+                                try
+                                {
+                                    //通知するを押下
+                                    webDriver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(1.0);
+                                    if (webDriver.FindElement(By.CssSelector("div[data-testid='dialog-action-button']")).FindElements(By.TagName("button")).Count > 0)
+                                    {
+                                        webDriver.FindElement(By.CssSelector("div[data-testid='dialog-action-button']")).FindElement(By.TagName("button")).SendKeys(Keys.Enter);
+                                    }
+                                }
+                                catch
+                                {
+                                }
+                            }
+                            break;
+                        }
+                    }
+                    //ステータス書き込む
+                    if (dataGridViewRow.Cells[7].Value != null && dataGridViewRow.Cells[7].Value.ToString() != "")
+                    {
+                        UserCredential credential2;
+                        // Authorizes again for each row, reusing the token cached in the same
+                        // store as line 167.
+                        using (FileStream stream2 = new FileStream("client_secret.json", FileMode.Open, FileAccess.Read))
+                        {
+                            string path = "sheets.googleapis.com-dotnet-quickstart.json";
+                            path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".credentials/" + path);
+                            credential2 = GoogleWebAuthorizationBroker.AuthorizeAsync(GoogleClientSecrets.Load(stream2).Secrets, Scopes, "user", CancellationToken.None, new FileDataStore(path, fullPath: true)).Result;
+                            Console.WriteLine("Credentialの保存先: " + path);
+                        }
+                        SheetsService service2 = new SheetsService(new Google.Apis.Services.BaseClientService.Initializer
+                        {
+                            HttpClientInitializer = credential2,
+                            ApplicationName = "test"
+                        });
+                        string text10 = textBox74.Text;
+                        text10 = text10.Replace("https://docs.google.com/spreadsheets/d/", "");
+                        text10 = text10.Split(new char[1] { '/' })[0];
+                        string text11 = textBox73.Text;
+                        List<IList<object>> values2 = new List<IList<object>>
+                        {
+                            new List<object> { "発送連絡済み" }
+                        };
+                        ValueRange valueRange = new ValueRange
+                        {
+                            Values = values2
+                        };
+                        int num10 = int.Parse(dataGridViewRow.Cells[7].Value.ToString());
+                        // Writes 発送連絡済み into column G of the recorded row. On the next run that
+                        // row no longer reads 発送連絡待ち and is dropped. RAW stores the text as typed,
+                        // without formula or number parsing.
+                        Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.UpdateRequest updateRequest = service2.Spreadsheets.Values.Update(valueRange, text10, text11 + "!G" + num10.ToString());
+                        updateRequest.ValueInputOption = Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.UpdateRequest.ValueInputOptionEnum.RAW;
+                        Google.Apis.Sheets.v4.Data.UpdateValuesResponse result = updateRequest.Execute();
+                    }
+                }
+                MessageBox.Show("一括送信処理が完了しました。", "情報", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+    }
+}
