@@ -64,9 +64,9 @@ namespace AllInOneAutoMationTool
 
                 // Each COM object is released so the Excel process is not kept alive by references
                 // held here.
-                Marshal.ReleaseComObject(book);
-                Marshal.ReleaseComObject(excel);
-                Marshal.ReleaseComObject(sheet);
+                if (Marshal.IsComObject(book)) Marshal.ReleaseComObject(book);
+                if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
+                if (Marshal.IsComObject(sheet)) Marshal.ReleaseComObject(sheet);
 
                 sheet = null;
                 book = null;

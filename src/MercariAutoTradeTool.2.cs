@@ -8,6 +8,7 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
 using OpenQA.Selenium.Support.UI;
 using System.Collections.ObjectModel;
+using Keys = OpenQA.Selenium.Keys;
 
 namespace AllInOneAutoMationTool
 {

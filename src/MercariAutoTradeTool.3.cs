@@ -713,7 +713,7 @@ namespace AllInOneAutoMationTool
             for (int i = 0; i < dataGridView3.Rows.Count; i++)
             {
                 DataGridViewRow r = this.dataGridView3.Rows[i];
-                if (comboBox26.Text == "商品名")
+                if (comboBox10.Text == "商品名")
                 {
                     if (r.Cells[2].Value.ToString().Contains(textBox12.Text))
                     {
@@ -724,7 +724,7 @@ namespace AllInOneAutoMationTool
                         dataGridView3.Rows[i].Visible = false;
                     }
                 }
-                else if (comboBox26.Text == "商品ID")
+                else if (comboBox10.Text == "商品ID")
                 {
                     if (r.Cells[1].Value.ToString().Contains(textBox12.Text))
                     {

@@ -22,7 +22,7 @@ using System.Drawing.Imaging;
 
 namespace AllInOneAutoMationTool
 {
-    public class MercariAutoTradeTool : System.Windows.Forms.Form
+    public partial class MercariAutoTradeTool : System.Windows.Forms.Form
     {
         private TextBox textBox7;
         private DataGridView dataGridView5;
@@ -37,6 +37,36 @@ namespace AllInOneAutoMationTool
         /// Profile and options apply only when it is first created.
         /// </summary>
         private static IWebDriver webDriver;
+        private int count;
+        private int currentRowIndex;
+        private string currentAccount;
+        private string chromeDriverPath;
+        private List<string> accountList = new List<string>();
+        private List<string> randomAccountList = new List<string>();
+        private List<string> nameList = new List<string>();
+        private List<string> rakumaNameList = new List<string>();
+        private List<string> selledItemIdList = new List<string>();
+        private DateTime runDateTime;
+        private DateTime runDateTimeAuto;
+        private DataGridView runDgv;
+        private Microsoft.Office.Interop.Excel.Application mApp;
+        private Microsoft.Office.Interop.Excel.Workbook mWorkBook;
+        static string[] Scopes = { SheetsService.Scope.Spreadsheets };
+        private const int WM_SETTEXT = 0x000C;
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern IntPtr FindWindowEx(IntPtr hWnd, IntPtr hwndChildAfter, string lpszClass, string lpszWindow);
+        [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+        private static extern IntPtr SendMessage(IntPtr hWnd, int Msg, IntPtr wParam, string lParam);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool PostMessage(IntPtr hWnd, int Msg, IntPtr wParam, IntPtr lParam);
+
+        public MercariAutoTradeTool()
+        {
+            InitializeComponent();
+        }
         /// <summary>
         /// Reads relisting rows from the workbook named in textBox16. Nothing happens when the file
         /// does not exist.
@@ -112,7 +142,7 @@ namespace AllInOneAutoMationTool
                 // This ID becomes the stop marker for GetItemListForResell. Scanning active
                 // listings ends at the first link that contains it, and the grid is kept instead
                 // of cleared, so only listings ahead of it are appended.
-                textBox45.Text = dataGridView5.Rows[1].Cells[2].Value.ToString();
+                textBox45.Text = dataGridView5.Rows[0].Cells[2].Value.ToString();
             }
 
 

@@ -88,7 +88,7 @@ namespace AllInOneAutoMationTool
             //Excelを開く
             try
             {
-                mApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                mApp = new Microsoft.Office.Interop.Excel.Application();
                 //非表示
                 this.mApp.Visible = false;
                 mWorkBook = mApp.Workbooks.Open(System.IO.Path.GetFullPath(filePath), Type.Missing, Type.Missing, Type.Missing, Type.Missing,
@@ -147,6 +147,7 @@ namespace AllInOneAutoMationTool
             Properties.Settings.Default.chkEval = this.checkBox5.Checked;
             Properties.Settings.Default.chkResell = this.checkBox6.Checked;
             Properties.Settings.Default.Save();
+            writeScheduleCsv();
 
             try
             {

@@ -307,9 +307,9 @@ namespace AllInOneAutoMationTool
             // Excel is left open and visible for the user. Releasing the COM references does not
             // close it.
             app.Visible = true;
-            Marshal.ReleaseComObject(oBook);
-            Marshal.ReleaseComObject(app);
-            Marshal.ReleaseComObject(oSheet);
+            if (Marshal.IsComObject(oBook)) Marshal.ReleaseComObject(oBook);
+            if (Marshal.IsComObject(app)) Marshal.ReleaseComObject(app);
+            if (Marshal.IsComObject(oSheet)) Marshal.ReleaseComObject(oSheet);
             oSheet = null;
             oBook = null;
             app = null;
@@ -332,7 +332,7 @@ namespace AllInOneAutoMationTool
             comboBox8.SelectedIndex = 2;
             comboBox3.SelectedIndex = 0;
             comboBox9.SelectedIndex = 0;
-            comboBox26.SelectedIndex = 0;
+            comboBox10.SelectedIndex = 0;
             comboBox11.SelectedIndex = 0;
             comboBox12.SelectedIndex = 9;
             comboBox13.SelectedIndex = 1;
@@ -358,6 +358,11 @@ namespace AllInOneAutoMationTool
             textBox19.Text = Settings.Default.mercariRakkumaTime1;
             textBox47.Text = Settings.Default.mercariRakkumaTime2;
             textBox52.Text = Settings.Default.yahooExcelPath;
+            textBox66.Text = Settings.Default.mercariSpreadsheetID;
+            textBox67.Text = Settings.Default.mercariSheetName;
+            textBox68.Text = Settings.Default.mercariMsg1;
+            textBox69.Text = Settings.Default.mercariMsg2;
+            textBox77.Text = Settings.Default.mercariMsg3;
             ライセンスキーToolStripMenuItem.Text = "ライセンスキー【" + Settings.Default.licenseKey + "】";
             // Accounts are loaded before an account is selected. With no accounts, currentAccount
             // stays empty and buttons 26 and 98 stay disabled.
@@ -371,6 +376,7 @@ namespace AllInOneAutoMationTool
             checkBox4.Checked = Settings.Default.chkNotify;
             checkBox5.Checked = Settings.Default.chkEval;
             checkBox6.Checked = Settings.Default.chkResell;
+            readScheduleCsv();
             button26.Enabled = false;
             button98.Enabled = false;
             if (comboBox28.Text != "")
@@ -787,6 +793,20 @@ namespace AllInOneAutoMationTool
             {
                 button8.Enabled = true;
             }
+        }
+    }
+
+    static class Program
+    {
+        /// <summary>
+        /// アプリケーションのメイン エントリ ポイントです。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MercariAutoTradeTool());
         }
     }
 }

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Installs what the program, its stand-ins and its tests need on Debian (idempotent; run as root).
+set -e
+cd "$(dirname "$0")/.."
+pkgs="mono-complete xvfb xauth chromium chromium-driver libnss3-tools fonts-ipafont-gothic openssl"
+if ! dpkg -s $pkgs >/dev/null 2>&1; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y $pkgs
+fi

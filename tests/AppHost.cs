@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AllInOneAutoMationTool.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main does, on its own UI thread, and drives the form by control name.
+    /// MessageBoxes the handlers show are closed with the answer in Answer, and their texts kept in Messages.
+    /// </summary>
+    public sealed class AppHost : IDisposable
+    {
+        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        public Form Form;
+        public readonly List<string> Messages = new List<string>();
+        public DialogResult Answer = DialogResult.OK;
+        private readonly Thread thread;
+
+        public AppHost()
+        {
+            Directory.SetCurrentDirectory(Dir);
+            var main = typeof(MercariAutoTradeTool).Assembly.GetType("AllInOneAutoMationTool.Program")
+                .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            thread = new Thread(() => main.Invoke(null, null));
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Form = WaitFor(() =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is MercariAutoTradeTool && !f.IsDisposed && f.Visible && f.InvokeRequired) return f;
+                return null;
+            }, 30);
+            Run(() => { });   // Form1_Load has run once the UI thread takes this
+            Run(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) => CloseMessageBoxes();
+                timer.Start();
+            });
+        }
+
+        private void CloseMessageBoxes()
+        {
+            var forms = new List<Form>();
+            foreach (Form f in Application.OpenForms) forms.Add(f);
+            foreach (Form f in forms)
+            {
+                if (f.GetType().Name != "MessageBoxForm") continue;
+                var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                lock (Messages) Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
+                f.DialogResult = Answer;
+                f.Close();
+            }
+        }
+
+        public static T WaitFor<T>(Func<T> get, int seconds) where T : class
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                T value = null;
+                try { value = get(); } catch (Exception) { }
+                if (value != null) return value;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("timed out waiting");
+        }
+
+        public void Run(Action action)
+        {
+            Exception error = null;
+            Form.Invoke((MethodInvoker)(() => { try { action(); } catch (Exception e) { error = e; } }));
+            if (error != null) throw new Exception("UI action failed", error);
+        }
+
+        public T Get<T>(Func<T> get)
+        {
+            T value = default(T);
+            Run(() => value = get());
+            return value;
+        }
+
+        public T C<T>(string name) where T : class
+        {
+            return Get(() =>
+            {
+                var found = Form.Controls.Find(name, true);
+                if (found.Length > 0) return found[0] as T;
+                var field = typeof(MercariAutoTradeTool).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                return field == null ? null : field.GetValue(Form) as T;
+            });
+        }
+
+        public void Set(string name, string text)
+        {
+            var c = C<Control>(name);
+            Run(() => c.Text = text);
+        }
+
+        public void Click(string name)
+        {
+            var c = C<object>(name);
+            Run(() =>
+            {
+                if (c is Button) ((Button)c).PerformClick();
+                else ((ToolStripItem)c).PerformClick();
+            });
+        }
+
+        public object Call(string method, params object[] args)
+        {
+            var m = typeof(MercariAutoTradeTool).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return Get(() => m.Invoke(Form, args));
+        }
+
+        /// <summary>Drops the settings kept in memory, so the next start reads them from disk as a new process would.</summary>
+        public static void ReloadSettings()
+        {
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(MercariAutoTradeTool).Assembly
+                .GetType("AllInOneAutoMationTool.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.Reload();
+        }
+
+        public void Dispose()
+        {
+            try { Run(() => Form.Close()); } catch (Exception) { }
+            thread.Join(30000);
+        }
+    }
+}
