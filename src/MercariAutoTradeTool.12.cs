@@ -233,7 +233,7 @@ namespace AllInOneAutoMationTool
                             list_ato.Add(status);
                         }
                     }
-                    if(comboBox26.Text == "一括送信" || comboBox26.Text == "発送先リスト" || comboBox26.Text == "らくらくメルカリ便処理")
+                    if(comboBox26.Text == "一括送信" || comboBox26.Text == "一括発送処理" || comboBox26.Text == "発送先リスト" || comboBox26.Text == "らくらくメルカリ便処理")
                     {
                         if (status.Contains("発送待ち"))
                         {
@@ -492,6 +492,7 @@ namespace AllInOneAutoMationTool
                 ValueRange response = request.Execute();
                 var values = response.Values;
                 ArrayList valuesList = new ArrayList();
+                List<int> sheetRows = new List<int>();
                 if (values != null && values.Count > 0)
                 {
                     for (int row = 0; row < values.Count; row++)
@@ -511,17 +512,18 @@ namespace AllInOneAutoMationTool
                                 if (values[row][5].ToString() != "")
                                 {
                                     valuesList.Add(array);
+                                    sheetRows.Add(row + 2);
                                 }
                             }
                         }
                     }
                 }
                 int row_num = 1;
-                // row_num starts at 2 and goes up by one for each kept row. It is written into the
-                // eighth grid column, so the grid needs at least eight columns.
+                // row_num is the kept row's own sheet row (the range starts at row 2). It is written
+                // into the eighth grid column, so the grid needs at least eight columns.
                 foreach (ArrayList i in valuesList)
                 {
-                    row_num++;
+                    row_num = sheetRows[valuesList.IndexOf(i)];
                     for (int j = 0; j <= dataGridView9.Rows.Count - 1; j++)
                     {
                         // Sheet column A is matched against the item id in the grid's third

@@ -202,6 +202,7 @@ namespace AllInOneAutoMationTool
                     ValueRange response = getRequest.Execute();
                     IList<IList<object>> values = response.Values;
                     ArrayList arrayList = new ArrayList();
+                    List<int> sheetRows = new List<int>();
                     if (values != null && values.Count > 0)
                     {
                         for (int k = 0; k < values.Count; k++)
@@ -221,16 +222,16 @@ namespace AllInOneAutoMationTool
                             if (values[k].Count > 5 && values[k][5] != null && values[k][5].ToString() != "")
                             {
                                 arrayList.Add(arrayList2);
+                                sheetRows.Add(k + 2);
                             }
                         }
                     }
-                    // num2 is the sheet row number written into column 7 of the grid. The range
-                    // starts at A2, so the first kept row gets 2. It counts only rows that passed
-                    // the column F filter.
+                    // num2 is the sheet row number written into column 7 of the grid: the kept
+                    // row's own row, as the range starts at A2.
                     int num2 = 1;
                     foreach (ArrayList item in arrayList)
                     {
-                        num2++;
+                        num2 = sheetRows[arrayList.IndexOf(item)];
                         for (int m = 0; m <= dataGridView9.Rows.Count - 1; m++)
                         {
                             // Column A of the sheet is matched against the transaction id. Column

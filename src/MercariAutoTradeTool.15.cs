@@ -328,6 +328,7 @@ namespace AllInOneAutoMationTool
                 // ⑤ 値はResponseのValuesに格納されている
                 IList<IList<Object>> avls = response.Values;
                 var ValList = new System.Collections.ArrayList();
+                List<int> sheetRows = new List<int>();
 
                 if (avls != null && avls.Count > 0)
                 {
@@ -345,12 +346,13 @@ namespace AllInOneAutoMationTool
                             break;
                         }
                         // Only rows with more than five cells and a non-empty sixth cell (column
-                        // F) are kept in ValList, so k counts kept rows only.
+                        // F) are kept in ValList, each with its sheet row in sheetRows.
                         if (avls[n].Count > 5)
                         {
                             if (avls[n][5] != null && avls[n][5].ToString() != "")
                             {
                                 ValList.Add(h0);
+                                sheetRows.Add(n + 2);
                             }
                         }
                     }
@@ -363,14 +365,13 @@ namespace AllInOneAutoMationTool
                                 new List<Object> { "売却済" }
                             };
 
-                    // k starts at 1 and is incremented before each comparison, so the first kept
-                    // row gives k = 2. That matches the sheet because reading begins at row 2. The
-                    // update then targets column G of row k.
+                    // k is the kept row's own sheet row (reading begins at row 2). The update then
+                    // targets column G of row k.
                     int k = 1;
                     bool exitFlag = false;
                     foreach (System.Collections.ArrayList s0 in ValList)
                     {
-                        k++;
+                        k = sheetRows[ValList.IndexOf(s0)];
                         if (s0[0].ToString() == dataGridView9.Rows[i].Cells[2].Value.ToString())
                         {
                             exitFlag = true;

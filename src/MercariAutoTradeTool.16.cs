@@ -371,9 +371,9 @@ namespace AllInOneAutoMationTool
                 IList<IList<Object>> values = response.Values;
 
                 ArrayList data = new ArrayList();
-                // nameList is reset only on the sheet path. The workbook path keeps what an
+                // rakumaNameList is reset only on the sheet path. The workbook path keeps what an
                 // earlier load left in it.
-                nameList = new List<string>();
+                rakumaNameList = new List<string>();
                 if (values != null && values.Count > 0)
                 {
                     for (int i = 0; i < values.Count; i++)
@@ -408,16 +408,16 @@ namespace AllInOneAutoMationTool
                         else
                         {
                             // Index 25 is column Z, the stock count. Non-matching rows with no
-                            // positive stock add their column B name to nameList, without
+                            // positive stock add their column B name to rakumaNameList, without
                             // duplicates.
                             if (values[i].Count > 25 && values[i][25] != null && values[i][25].ToString() != "" && values[i][25].ToString() != "0" && int.Parse(values[i][25].ToString()) > 0)
                             {
                             }
                             else
                             {
-                                if (!nameList.Contains(values[i][1].ToString()))
+                                if (!rakumaNameList.Contains(values[i][1].ToString()))
                                 {
-                                    nameList.Add(values[i][1].ToString());
+                                    rakumaNameList.Add(values[i][1].ToString());
                                 }
                             }
                         }
@@ -456,7 +456,7 @@ namespace AllInOneAutoMationTool
                     break;
                 }
             }
-            if (stockCheckFlag || nameList.Count > 0)
+            if (stockCheckFlag || rakumaNameList.Count > 0)
             {
                 checkNoStockItemRakuma();
             }
@@ -490,8 +490,8 @@ namespace AllInOneAutoMationTool
             for (int i = 0; i < dataGridView10.Rows.Count; i++)
             {
                 DataGridViewRow dgvr = dataGridView10.Rows[i];
-                // rakumaNameList is only appended to here. Names from earlier calls therefore
-                // remain in the list.
+                // rakumaNameList is appended to here. On the workbook path, names from earlier calls
+                // therefore remain in the list.
                 if (dgvr.Cells[24].Value == null || dgvr.Cells[24].Value.ToString() == "" || dgvr.Cells[24].Value.ToString() == "0" || int.Parse(dgvr.Cells[24].Value.ToString()) <= 0)
                 {
                     rakumaNameList.Add(dgvr.Cells[0].Value.ToString());

@@ -782,7 +782,7 @@ namespace AllInOneAutoMationTool
         {
             // The browser restarts only when a different account was in use and the user confirms.
             // On No, the existing session and profile are kept.
-            if (currentAccount != "" && currentAccount != comboBox1.Text)
+            if (currentAccount != "" && currentAccount != comboBox28.Text)
             {
                 if (MessageBox.Show("アカウントを変更します。よろしいですか？", "確認", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
