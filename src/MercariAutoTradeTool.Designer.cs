@@ -1047,6 +1047,7 @@
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.RowHeadersWidth = 60;
             this.dataGridView2.RowTemplate.Height = 21;
+            this.dataGridView2.RowTemplate.DefaultCellStyle.Font = this.dataGridView2.Font;
             this.dataGridView2.Size = new System.Drawing.Size(1266, 600);
             this.dataGridView2.TabIndex = 0;
             this.dataGridView2.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView2_RowPostPaint);
@@ -1645,6 +1646,7 @@
             this.dataGridView3.MultiSelect = false;
             this.dataGridView3.RowHeadersWidth = 60;
             this.dataGridView3.RowTemplate.Height = 21;
+            this.dataGridView3.RowTemplate.DefaultCellStyle.Font = this.dataGridView3.Font;
             this.dataGridView3.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView3.Size = new System.Drawing.Size(1266, 600);
             this.dataGridView3.TabIndex = 0;
@@ -2073,6 +2075,7 @@
             this.dataGridView5.MultiSelect = false;
             this.dataGridView5.RowHeadersWidth = 60;
             this.dataGridView5.RowTemplate.Height = 21;
+            this.dataGridView5.RowTemplate.DefaultCellStyle.Font = this.dataGridView5.Font;
             this.dataGridView5.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView5.Size = new System.Drawing.Size(1266, 600);
             this.dataGridView5.TabIndex = 0;
@@ -2735,6 +2738,7 @@
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowHeadersWidth = 60;
             this.dataGridView1.RowTemplate.Height = 21;
+            this.dataGridView1.RowTemplate.DefaultCellStyle.Font = this.dataGridView1.Font;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new System.Drawing.Size(1266, 600);
             this.dataGridView1.TabIndex = 0;
@@ -3128,6 +3132,7 @@
             this.dataGridView4.Name = "dataGridView4";
             this.dataGridView4.RowHeadersWidth = 60;
             this.dataGridView4.RowTemplate.Height = 21;
+            this.dataGridView4.RowTemplate.DefaultCellStyle.Font = this.dataGridView4.Font;
             this.dataGridView4.Size = new System.Drawing.Size(1266, 600);
             this.dataGridView4.TabIndex = 0;
             this.dataGridView4.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView4_RowPostPaint);
@@ -4545,6 +4550,7 @@
             this.dataGridView7.Name = "dataGridView7";
             this.dataGridView7.RowHeadersWidth = 60;
             this.dataGridView7.RowTemplate.Height = 21;
+            this.dataGridView7.RowTemplate.DefaultCellStyle.Font = this.dataGridView7.Font;
             this.dataGridView7.Size = new System.Drawing.Size(1266, 600);
             this.dataGridView7.TabIndex = 0;
             this.dataGridView7.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView7_RowPostPaint);

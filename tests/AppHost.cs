@@ -108,6 +108,9 @@ namespace AllInOneAutoMationTool.Tests
             var c = C<object>(name);
             Run(() =>
             {
+                // Mono clicks only a button on the open tab, so its page is opened first.
+                for (var p = (c as Control)?.Parent; p != null; p = p.Parent)
+                    if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
                 if (c is Button) ((Button)c).PerformClick();
                 else ((ToolStripItem)c).PerformClick();
             });
