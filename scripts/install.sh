@@ -2,8 +2,9 @@
 # Installs what the program, its stand-ins and its tests need on Debian (idempotent; run as root).
 set -e
 cd "$(dirname "$0")/.."
-pkgs="mono-complete xvfb xauth chromium chromium-driver libnss3-tools fonts-ipafont-gothic openssl"
+pkgs="mono-complete xvfb xauth chromium chromium-driver libnss3-tools fonts-ipafont-gothic openssl curl"
 if ! dpkg -s $pkgs >/dev/null 2>&1; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $pkgs
 fi
+bash stubs/market-setup.sh

@@ -3,6 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 dotnet build AllInOneAutoMationTool.csproj -nologo -v q
+. scripts/market.sh
 cd bin/Debug/net48
-if [ -n "$DISPLAY" ]; then exec mono AllInOneAutoMationTool.exe; fi
-exec xvfb-run -a -s "-screen 0 1600x1000x24" mono AllInOneAutoMationTool.exe
+if [ -n "$DISPLAY" ]; then mono AllInOneAutoMationTool.exe; exit; fi
+xvfb-run -a -s "-screen 0 1600x1000x24" mono AllInOneAutoMationTool.exe

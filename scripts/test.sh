@@ -3,6 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 dotnet build tests/AllInOneAutoMationTool.Tests.csproj -nologo -v q
+. scripts/market.sh
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 export SHEETS_STANDIN_DIR="$PWD/tests/bin/Debug/net48/sheets"
 set +e

@@ -122,6 +122,22 @@ namespace AllInOneAutoMationTool.Tests
             return Get(() => m.Invoke(Form, args));
         }
 
+        static readonly string MarketAdmin = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("MARKET_ADMIN_PORT") ?? "5080");
+
+        /// <summary>The marketplace stand-in's whole state (one key a site).</summary>
+        public static Newtonsoft.Json.Linq.JObject MarketState()
+        {
+            using (var wc = new System.Net.WebClient { Proxy = null, Encoding = System.Text.Encoding.UTF8 })
+                return Newtonsoft.Json.Linq.JObject.Parse(wc.DownloadString(MarketAdmin + "/_state"));
+        }
+
+        /// <summary>Puts the stand-in back to its seed file, or to the seed given.</summary>
+        public static void ResetMarket(string seed = null)
+        {
+            using (var wc = new System.Net.WebClient { Proxy = null, Encoding = System.Text.Encoding.UTF8 })
+                wc.UploadString(MarketAdmin + "/_reset", seed ?? "");
+        }
+
         /// <summary>Drops the settings kept in memory, so the next start reads them from disk as a new process would.</summary>
         public static void ReloadSettings()
         {

@@ -15,7 +15,8 @@ static partial class Market
         "img.fril.jp", "auctions.yahoo.co.jp", "chromedriver.storage.googleapis.com" };
     static readonly SemaphoreSlim gate = new(1);
 
-    // Site modules: each file implements one of these and maps its routes with RequireHost.
+    // Site modules (Mercari.cs, Rakuma.cs, Yahoo.cs) each implement one of these: they map their routes on a
+    // group with RequireHost(host) and register their seed section with State.Add.
     static partial void MapMercari(WebApplication app);
     static partial void MapRakuma(WebApplication app);
     static partial void MapYahoo(WebApplication app);
