@@ -432,13 +432,13 @@ namespace AllInOneAutoMationTool
             getYahooCategory(comboBox16.Text, "", "", "", "", "");
             comboBox17.Items.Clear();
             comboBox17.Enabled = true;
-            if (webDriver.FindElements(By.Id("")).Count > 0)
+            if (webDriver.FindElements(By.Id("acMdCateList")).Count > 0)
             {
-                for (var i = 0; i < webDriver.FindElement(By.Id("")).FindElements(By.TagName("li")).Count; i++)
+                for (var i = 0; i < webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li")).Count; i++)
                 {
-                    if (!webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
+                    if (!webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
                     {
-                        comboBox17.Items.Add(webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text);
+                        comboBox17.Items.Add(webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text);
                     }
                 }
             }
@@ -473,13 +473,13 @@ namespace AllInOneAutoMationTool
             getYahooCategory(comboBox16.Text, comboBox17.Text, "", "", "", "");
             comboBox18.Items.Clear();
             comboBox18.Enabled = true;
-            if (webDriver.FindElements(By.Id("")).Count > 0)
+            if (webDriver.FindElements(By.Id("acMdCateList")).Count > 0)
             {
-                for (var i = 0; i < webDriver.FindElement(By.Id("")).FindElements(By.TagName("li")).Count; i++)
+                for (var i = 0; i < webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li")).Count; i++)
                 {
-                    if (!webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
+                    if (!webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
                     {
-                        comboBox18.Items.Add(webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text);
+                        comboBox18.Items.Add(webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text);
                     }
                 }
             }
@@ -514,13 +514,13 @@ namespace AllInOneAutoMationTool
             getYahooCategory(comboBox16.Text, comboBox17.Text, comboBox18.Text, "", "", "");
             comboBox19.Items.Clear();
             comboBox19.Enabled = true;
-            if (webDriver.FindElements(By.Id("")).Count > 0)
+            if (webDriver.FindElements(By.Id("acMdCateList")).Count > 0)
             {
-                for (var i = 0; i < webDriver.FindElement(By.Id("")).FindElements(By.TagName("li")).Count; i++)
+                for (var i = 0; i < webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li")).Count; i++)
                 {
-                    if (!webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
+                    if (!webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
                     {
-                        comboBox19.Items.Add(webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text);
+                        comboBox19.Items.Add(webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text);
                     }
                 }
             }
@@ -555,13 +555,13 @@ namespace AllInOneAutoMationTool
             getYahooCategory(comboBox16.Text, comboBox17.Text, comboBox18.Text, comboBox19.Text, "", "");
             comboBox20.Items.Clear();
             comboBox20.Enabled = true;
-            if (webDriver.FindElements(By.Id("")).Count > 0)
+            if (webDriver.FindElements(By.Id("acMdCateList")).Count > 0)
             {
-                for (var i = 0; i < webDriver.FindElement(By.Id("")).FindElements(By.TagName("li")).Count; i++)
+                for (var i = 0; i < webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li")).Count; i++)
                 {
-                    if (!webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
+                    if (!webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
                     {
-                        comboBox20.Items.Add(webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text);
+                        comboBox20.Items.Add(webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text);
                     }
                 }
             }
@@ -596,13 +596,13 @@ namespace AllInOneAutoMationTool
             getYahooCategory(comboBox16.Text, comboBox17.Text, comboBox18.Text, comboBox19.Text, comboBox20.Text, "");
             comboBox22.Items.Clear();
             comboBox22.Enabled = true;
-            if (webDriver.FindElements(By.Id("")).Count > 0)
+            if (webDriver.FindElements(By.Id("acMdCateList")).Count > 0)
             {
-                for (var i = 0; i < webDriver.FindElement(By.Id("")).FindElements(By.TagName("li")).Count; i++)
+                for (var i = 0; i < webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li")).Count; i++)
                 {
-                    if (!webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
+                    if (!webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text.Contains("@"))
                     {
-                        comboBox22.Items.Add(webDriver.FindElement(By.Id("")).FindElements(By.TagName("li"))[i].Text);
+                        comboBox22.Items.Add(webDriver.FindElement(By.Id("acMdCateList")).FindElements(By.TagName("li"))[i].Text);
                     }
                 }
             }

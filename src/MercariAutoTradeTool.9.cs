@@ -250,7 +250,7 @@ namespace AllInOneAutoMationTool
                     {
                         if (webDriver.FindElements(By.CssSelector("input[data-rapid_p='126']")).Count > 0)
                         {
-                            webDriver.FindElement(By.XPath("/html/body/form/div/section[2]/div[6]/label[1]")).Click();
+                            webDriver.FindElement(By.XPath("/html/body/form/div/section[2]/div[6]/label[2]")).Click();
                         }
                     }
                 }
