@@ -22,12 +22,15 @@ namespace AllInOneAutoMationTool.Tests
         public DialogResult Answer = DialogResult.OK;
         private readonly Thread thread;
 
-        public AppHost()
+        /// <param name="asExe">Run the exe itself (AppDomain.ExecuteAssembly), so that Assembly.GetEntryAssembly() is the
+        /// program, as it is under the start command (in xunit's domain it is null). Only in a fresh app domain: its settings
+        /// go elsewhere, and Mono posts await continuations to the first UI thread a domain had.</param>
+        public AppHost(bool asExe = false)
         {
             Directory.SetCurrentDirectory(Dir);
             var main = typeof(MercariAutoTradeTool).Assembly.GetType("AllInOneAutoMationTool.Program")
                 .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-            thread = new Thread(() => main.Invoke(null, null));
+            thread = new Thread(() => { if (asExe) AppDomain.CurrentDomain.ExecuteAssembly(main.DeclaringType.Assembly.Location); else main.Invoke(null, null); });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Form = WaitFor(() =>
