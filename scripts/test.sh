@@ -8,7 +8,12 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.cons
 export SHEETS_STANDIN_DIR="$PWD/tests/bin/Debug/net48/sheets"
 out=$(mktemp)
 set +e
-xvfb-run -a -s "-screen 0 1600x1000x24" mono "$runner" tests/bin/Debug/net48/AllInOneAutoMationTool.Tests.dll -parallel none -noshadow | tee "$out"
-rc=${PIPESTATUS[0]}
+setsid xvfb-run -a -s "-screen 0 1600x1000x24" mono "$runner" tests/bin/Debug/net48/AllInOneAutoMationTool.Tests.dll -parallel none -noshadow > "$out" 2>&1 < /dev/null &
+sid=$!
+wait $sid
+rc=$?
+# Ends any browser or driver that a failed test left running (they would hold the output open).
+pkill -KILL -s $sid 2>/dev/null
+cat "$out"
 grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*' "$out" | tail -1 | awk -F'[:,] *' '{print $2-$4-$6 " passed, " $4+$6 " failed"}'
 exit $rc

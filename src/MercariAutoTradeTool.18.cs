@@ -57,7 +57,7 @@ namespace AllInOneAutoMationTool
         private void downloadImgFile(DataGridViewCell cell, string key)
         {
             string url = cell.Value.ToString();
-            string savepath = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\img\\" + key;
+            string savepath = AppDomain.CurrentDomain.BaseDirectory + "\\img\\" + key;
             if (!Directory.Exists(savepath))
             {
                 Directory.CreateDirectory(savepath);
