@@ -125,6 +125,20 @@ namespace AllInOneAutoMationTool.Tests
             return Get(() => m.Invoke(Form, args));
         }
 
+        /// <summary>Writes rows (row 1 first; null leaves a cell empty) to an xlsx with one tab.</summary>
+        public static void WriteBook(string path, string tab, params object[][] rows)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet(tab);
+                for (int i = 0; i < rows.Length; i++)
+                    for (int j = 0; j < rows[i].Length; j++)
+                        if (rows[i][j] != null) ws.Cell(i + 1, j + 1).Value = rows[i][j];
+                wb.SaveAs(path);
+            }
+        }
+
         static readonly string MarketAdmin = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("MARKET_ADMIN_PORT") ?? "5080");
 
         /// <summary>The marketplace stand-in's whole state (one key a site).</summary>

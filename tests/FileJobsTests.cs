@@ -16,19 +16,6 @@ namespace AllInOneAutoMationTool.Tests
         static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
         static readonly string Address = new string('あ', 20) + new string('い', 20) + "ううううう";
 
-        // Writes rows (row 1 first; null leaves a cell empty) to an xlsx with one tab.
-        static void Book(string path, string tab, params object[][] rows)
-        {
-            using (var wb = new XLWorkbook())
-            {
-                var ws = wb.AddWorksheet(tab);
-                for (int i = 0; i < rows.Length; i++)
-                    for (int j = 0; j < rows[i].Length; j++)
-                        if (rows[i][j] != null) ws.Cell(i + 1, j + 1).Value = rows[i][j];
-                wb.SaveAs(path);
-            }
-        }
-
         static string SheetFile(string id)
         {
             var dir = Environment.GetEnvironmentVariable("SHEETS_STANDIN_DIR");
@@ -47,7 +34,7 @@ namespace AllInOneAutoMationTool.Tests
 
         static AppHost ShippingApp()
         {
-            Book(SheetFile("ship-sheet"), "取引",
+            AppHost.WriteBook(SheetFile("ship-sheet"), "取引",
                 Ship("ID", "ステータス", "氏名", "郵便番号", "住所", "内容品"),
                 Ship("m1", "発送待ち", "山田 太郎 様", "〒100-0001", Address, "本"),
                 Ship("m2", "発送済み", "鈴木 様", "〒300-0003", "大阪府", "服"),
@@ -377,7 +364,7 @@ namespace AllInOneAutoMationTool.Tests
         public void RakumaListingLoadsFromWorkbookDroppingNamelessRows()
         {
             var file = Path.Combine(AppHost.Dir, "rakuma-list.xlsx");
-            Book(file, "出品", Rakuma("キー", "商品名", 0), Rakuma("k1", "商品A", 2), Rakuma("k2", null, 1), Rakuma("k1", "商品B", 1));
+            AppHost.WriteBook(file, "出品", Rakuma("キー", "商品名", 0), Rakuma("k1", "商品A", 2), Rakuma("k2", null, 1), Rakuma("k1", "商品B", 1));
             using (var app = new AppHost())
             {
                 app.Set("textBox85", "");
@@ -394,7 +381,7 @@ namespace AllInOneAutoMationTool.Tests
         [Fact]
         public void RakumaListingLoadsFromSheetFilteredByKeyAndNeedsATab()
         {
-            Book(SheetFile("rakuma-sheet"), "出品", Rakuma("キー", "商品名", 0), Rakuma("k1", "商品A", 2), Rakuma("k2", "商品B", 1), Rakuma("k1", "商品C", 3));
+            AppHost.WriteBook(SheetFile("rakuma-sheet"), "出品", Rakuma("キー", "商品名", 0), Rakuma("k1", "商品A", 2), Rakuma("k2", "商品B", 1), Rakuma("k1", "商品C", 3));
             using (var app = new AppHost())
             {
                 app.Set("textBox85", "https://docs.google.com/spreadsheets/d/rakuma-sheet/edit");

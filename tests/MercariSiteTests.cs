@@ -62,19 +62,8 @@ namespace AllInOneAutoMationTool.Tests
             return r;
         }
 
-        static void WriteBook(string path, string tab, params object[][] rows)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            using (var wb = new XLWorkbook())
-            {
-                var ws = wb.AddWorksheet(tab);
-                ws.Cell(1, 1).Value = "キー"; ws.Cell(1, 2).Value = "商品名";
-                for (int i = 0; i < rows.Length; i++)
-                    for (int j = 0; j < rows[i].Length; j++)
-                        if (rows[i][j] != null) ws.Cell(i + 2, j + 1).Value = rows[i][j];
-                wb.SaveAs(path);
-            }
-        }
+        static void WriteBook(string path, string tab, params object[][] rows) =>
+            AppHost.WriteBook(path, tab, new[] { new object[] { "キー", "商品名" } }.Concat(rows).ToArray());
 
         // Loads the rows into dataGridView2 through button4 from an xlsx file.
         static void Load(AppHost app, params object[][] rows)

@@ -44,18 +44,8 @@ namespace AllInOneAutoMationTool.Tests
             null, null, null, null, null, null, null, null, null, stock
         };
 
-        static void WriteBook(string path, string tab, params object[][] rows)
-        {
-            using (var wb = new XLWorkbook())
-            {
-                var ws = wb.AddWorksheet(tab);
-                ws.Cell(1, 1).Value = "キー"; ws.Cell(1, 2).Value = "商品名";
-                for (int i = 0; i < rows.Length; i++)
-                    for (int j = 0; j < rows[i].Length; j++)
-                        if (rows[i][j] != null) ws.Cell(i + 2, j + 1).Value = rows[i][j];
-                wb.SaveAs(path);
-            }
-        }
+        static void WriteBook(string path, string tab, params object[][] rows) =>
+            AppHost.WriteBook(path, tab, new[] { new object[] { "キー", "商品名" } }.Concat(rows).ToArray());
 
         [Fact]
         public void Button94DeletesOutOfStockListingsAndButton93ListsSelectedRows()
