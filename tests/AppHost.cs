@@ -125,6 +125,24 @@ namespace AllInOneAutoMationTool.Tests
             return Get(() => m.Invoke(Form, args));
         }
 
+        /// <summary>Runs body(app), a static method, on the program started as its exe (asExe) in an app domain of its own.</summary>
+        public static void AsExe(Action<AppHost> body)
+        {
+            var domain = AppDomain.CreateDomain("exe", null, new AppDomainSetup { ApplicationBase = Dir });
+            try { ((ExeDomain)domain.CreateInstanceAndUnwrap(typeof(ExeDomain).Assembly.FullName, typeof(ExeDomain).FullName)).Run(body.Method.DeclaringType.FullName, body.Method.Name); }
+            finally { AppDomain.Unload(domain); }
+        }
+
+        public class ExeDomain : MarshalByRefObject
+        {
+            public void Run(string type, string body)
+            {
+                using (var app = new AppHost(true))
+                    try { typeof(AppHost).Assembly.GetType(type).GetMethod(body, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { app }); }
+                    catch (TargetInvocationException e) { throw new Exception(e.InnerException.ToString()); }
+            }
+        }
+
         /// <summary>Writes rows (row 1 first; null leaves a cell empty) to an xlsx with one tab.</summary>
         public static void WriteBook(string path, string tab, params object[][] rows)
         {

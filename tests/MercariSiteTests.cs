@@ -18,24 +18,6 @@ namespace AllInOneAutoMationTool.Tests
         static readonly string Profile = Path.Combine(Tmp, "profile");
         static readonly string SheetsDir = Environment.GetEnvironmentVariable("SHEETS_STANDIN_DIR") ?? Path.Combine(AppHost.Dir, "sheets");
 
-        // Runs body(app) in an app domain of its own, on the program started as its exe (see AppHost(asExe)).
-        public class ExeDomain : MarshalByRefObject
-        {
-            public void Run(string body)
-            {
-                using (var app = new AppHost(true))
-                    try { typeof(MercariSiteTests).GetMethod(body, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { app }); }
-                    catch (TargetInvocationException e) { throw new Exception(e.InnerException.ToString()); }
-            }
-        }
-
-        static void AsExe(Action<AppHost> body)
-        {
-            var domain = AppDomain.CreateDomain("exe", null, new AppDomainSetup { ApplicationBase = AppHost.Dir });
-            try { ((ExeDomain)domain.CreateInstanceAndUnwrap(typeof(ExeDomain).Assembly.FullName, typeof(ExeDomain).FullName)).Run(body.Method.Name); }
-            finally { AppDomain.Unload(domain); }
-        }
-
         // The stand-in as its seed file has it, but with these Mercari items.
         static void Seed(params object[] items)
         {
@@ -117,7 +99,7 @@ namespace AllInOneAutoMationTool.Tests
         }
 
         [Fact]
-        public void VersionMenuPutsTheDriverOfChromesMajorBesideTheProgram() => AsExe(VersionMenu);
+        public void VersionMenuPutsTheDriverOfChromesMajorBesideTheProgram() => AppHost.AsExe(VersionMenu);
 
         static void VersionMenu(AppHost app)
         {
@@ -179,7 +161,7 @@ namespace AllInOneAutoMationTool.Tests
         }
 
         [Fact]
-        public void Button8ModesFlagTheirRowsAndAPhotoUrlIsDownloadedBesideTheProgram() => AsExe(Button8Modes);
+        public void Button8ModesFlagTheirRowsAndAPhotoUrlIsDownloadedBesideTheProgram() => AppHost.AsExe(Button8Modes);
 
         static void Button8Modes(AppHost app)
         {
