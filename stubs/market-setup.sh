@@ -27,5 +27,9 @@ mkdir -p "$db"
 [ -f "$db/cert9.db" ] || certutil -d "sql:$db" -N --empty-password
 certutil -d "sql:$db" -D -n "$name" 2>/dev/null || true
 certutil -d "sql:$db" -A -t "C,," -n "$name" -i ca.pem
-# Mono (WebClient, HttpClient).
+# Mono (WebClient, HttpClient). An earlier copy of the CA in the BTLS store has the same file name (subject hash),
+# and cert-sync would delete it after writing the new one: remove it first.
+for f in "$HOME"/.config/.mono/new-certs/Trust/*; do
+  [ -f "$f" ] && openssl x509 -noout -subject -in "$f" 2>/dev/null | grep -q "$name" && rm -f "$f"
+done
 cert-sync --quiet --user ca.pem
