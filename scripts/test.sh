@@ -15,5 +15,7 @@ rc=$?
 # Ends any browser or driver that a failed test left running (they would hold the output open).
 pkill -KILL -s $sid 2>/dev/null
 cat "$out"
+# The failed tests again, last, where a shortened log still shows them.
+grep -A12 '\[FAIL\]' "$out"
 grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*' "$out" | tail -1 | awk -F'[:,] *' '{print $2-$4-$6 " passed, " $4+$6 " failed"}'
 exit $rc
