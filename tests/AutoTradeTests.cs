@@ -291,7 +291,7 @@ namespace AllInOneAutoMationTool.Tests
                 app.Set("textBox2", "0"); app.Set("textBox14", "1"); app.Set("textBox45", "");
                 app.Run(() => app.C<CheckBox>("checkBox2").Checked = true);
                 app.Set("textBox53", "0.05");
-                Row(app, DateTime.Now.AddSeconds(3), "取引中商品を再出品", "全て");
+                Row(app, DateTime.Now.AddSeconds(8), "取引中商品を再出品", "全て");
                 app.Click("button5");
                 // Each run lists a copy of the trading item; the row runs again 3 seconds later.
                 AppHost.WaitFor(() => Named("赤い マフラー").Length >= 3 ? "" : null, 120);
