@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Threading.Tasks;
+using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -58,10 +58,11 @@ namespace AllInOneAutoMationTool.Tests
                 Assert.Equal(1200, (int)Item("m10000000004")["price"]);
 
                 app.Run(() => app.C<DataGridView>("dataGridView3").Rows[3].Cells[0].Value = false);
-                // The changed price is on the site while button19 waits to restore it.
-                var changed = Task.Run(() => AppHost.WaitFor(() => (int)Item("m10000000002")["price"] == 3400 ? "" : null, 60));
+                // The changed price is on the site while button19 waits to restore it (watched from a thread of its own, not the busy pool).
+                var changed = false;
+                new Thread(() => { try { AppHost.WaitFor(() => (int)Item("m10000000002")["price"] == 3400 ? "" : null, 60); changed = true; } catch (TimeoutException) { } }) { IsBackground = true }.Start();
                 app.Click("button19");
-                Assert.True(changed.IsCompleted && !changed.IsFaulted);
+                Assert.True(changed);
                 Assert.Contains("価格変更処理が完了しました。", app.Messages);
                 Assert.Equal(1880, (int)Item("m10000000001")["price"]);
                 Assert.Equal(3500, (int)Item("m10000000002")["price"]);
