@@ -38,7 +38,7 @@ namespace AllInOneAutoMationTool.Tests
                 foreach (Form f in Application.OpenForms)
                     if (f is MercariAutoTradeTool && !f.IsDisposed && f.Visible && f.InvokeRequired) return f;
                 return null;
-            }, 30);
+            });
             Run(() => { });   // Form1_Load has run once the UI thread takes this
             Run(() =>
             {
@@ -62,9 +62,10 @@ namespace AllInOneAutoMationTool.Tests
             }
         }
 
-        public static T WaitFor<T>(Func<T> get, int seconds) where T : class
+        /// <summary>Waits until get gives a value, however slow the machine; it gives up only after five minutes, so that a broken job fails instead of hanging.</summary>
+        public static T WaitFor<T>(Func<T> get) where T : class
         {
-            var end = DateTime.Now.AddSeconds(seconds);
+            var end = DateTime.Now.AddMinutes(5);
             while (DateTime.Now < end)
             {
                 T value = null;

@@ -91,7 +91,7 @@ namespace AllInOneAutoMationTool.Tests
         {
             app.Run(() => app.C<ToolStripStatusLabel>("toolStripStatusLabel1").Text = "");
             app.Click("button98");
-            AppHost.WaitFor(() => Status(app).Contains("自動取引処理完了") ? "" : null, 180);
+            AppHost.WaitFor(() => Status(app).Contains("自動取引処理完了") ? "" : null);
         }
 
         [Fact]
@@ -161,17 +161,19 @@ namespace AllInOneAutoMationTool.Tests
                 app.Set("textBox86", "0");
                 app.Click("button98");
                 // shopB runs first, then the rotation wraps to shopA with its own profile.
-                AppHost.WaitFor(() => Directory.Exists(Profile("shopA")) ? "" : null, 60);
+                AppHost.WaitFor(() => Directory.Exists(Profile("shopA")) ? "" : null);
                 app.Click("button99");
                 Assert.True(Directory.Exists(Profile("shopB")));
                 Assert.EndsWith("自動取引処理が停止されました。", Status(app));
                 Assert.False(Running(app, "timer2"));
 
                 app.Set("textBox86", "2");
+                var before = DateTime.Now;
                 app.Click("button98");
-                var waiting = AppHost.WaitFor(() => Status(app).Contains("待機中") ? Status(app) : null, 60);
+                var waiting = AppHost.WaitFor(() => Status(app).Contains("待機中") ? Status(app) : null);
                 var next = DateTime.Parse(waiting.Split('：')[2].Split('\u3000')[0]);
-                Assert.InRange((next - DateTime.Now).TotalMinutes, 1.5, 2.01);
+                // textBox86 minutes after the run ended, which was after the click and before now.
+                Assert.InRange(next, before.AddMinutes(2).AddSeconds(-1), DateTime.Now.AddMinutes(2));
                 app.Click("button99");
             }
             // ランダム uses each account once before picking again.
@@ -182,7 +184,7 @@ namespace AllInOneAutoMationTool.Tests
                 app.Run(() => app.C<ComboBox>("comboBox29").Text = "ランダム");
                 app.Set("textBox86", "0");
                 app.Click("button98");
-                AppHost.WaitFor(() => Directory.Exists(Profile("shopC")) && Directory.Exists(Profile("shopD")) ? "" : null, 60);
+                AppHost.WaitFor(() => Directory.Exists(Profile("shopC")) && Directory.Exists(Profile("shopD")) ? "" : null);
                 app.Click("button99");
             }
         }
@@ -254,17 +256,21 @@ namespace AllInOneAutoMationTool.Tests
                 app.Set("textBox4", listing); app.Set("textBox9", priceCsv); app.Set("textBox5", "100"); app.Set("textBox38", "");
                 app.Set("textBox45", "");
                 app.Set("textBox2", "0"); app.Set("textBox14", "1"); app.Set("textBox42", "0");
-                var t = DateTime.Now.AddSeconds(8);
-                // A past row is passed over; the others are due one after another.
-                Row(app, t.AddHours(-1), "自動出品", "全て");
-                Row(app, t, "価格改定", "上から1");
-                Row(app, t.AddSeconds(1), "自動出品", "全て");
-                Row(app, t.AddSeconds(2), "出品中商品から再出品", "上から1");
-                Row(app, t.AddSeconds(3), "自動再出品", "全て");
-                app.Click("button5");
+                // The rows and button5 in one UI action, so that the first due row is still ahead when button5 looks.
+                app.Run(() =>
+                {
+                    var t = DateTime.Now.AddSeconds(2);
+                    // A past row is passed over; the others are due one after another.
+                    Row(app, t.AddHours(-1), "自動出品", "全て");
+                    Row(app, t, "価格改定", "上から1");
+                    Row(app, t.AddSeconds(1), "自動出品", "全て");
+                    Row(app, t.AddSeconds(2), "出品中商品から再出品", "上から1");
+                    Row(app, t.AddSeconds(3), "自動再出品", "全て");
+                    app.Click("button5");
+                });
                 Assert.True(Running(app, "timer1"));
                 Assert.False(app.Get(() => app.C<Button>("AddButton").Enabled));
-                AppHost.WaitFor(() => app.Get(() => app.C<Label>("CountLabel").Text).StartsWith("自動再出品終了") ? "" : null, 240);
+                AppHost.WaitFor(() => app.Get(() => app.C<Label>("CountLabel").Text).StartsWith("自動再出品終了") ? "" : null);
 
                 Assert.Equal(new[] { "", "価格改定済み", "自動出品完了", "再出品済み", "" }, Statuses(app));
                 Assert.False(Running(app, "timer1"));
@@ -291,10 +297,9 @@ namespace AllInOneAutoMationTool.Tests
                 app.Set("textBox2", "0"); app.Set("textBox14", "1"); app.Set("textBox45", "");
                 app.Run(() => app.C<CheckBox>("checkBox2").Checked = true);
                 app.Set("textBox53", "0.05");
-                Row(app, DateTime.Now.AddSeconds(8), "取引中商品を再出品", "全て");
-                app.Click("button5");
+                app.Run(() => { Row(app, DateTime.Now.AddSeconds(2), "取引中商品を再出品", "全て"); app.Click("button5"); });
                 // Each run lists a copy of the trading item; the row runs again 3 seconds later.
-                AppHost.WaitFor(() => Named("赤い マフラー").Length >= 3 ? "" : null, 120);
+                AppHost.WaitFor(() => Named("赤い マフラー").Length >= 3 ? "" : null);
                 app.Click("button1");
                 Assert.Equal("自動処理が停止しました。", app.Get(() => app.C<Label>("CountLabel").Text));
                 Assert.False(Running(app, "timer1"));

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -58,14 +57,11 @@ namespace AllInOneAutoMationTool.Tests
                 Assert.Equal(1200, (int)Item("m10000000004")["price"]);
 
                 app.Run(() => app.C<DataGridView>("dataGridView3").Rows[3].Cells[0].Value = false);
-                // The changed price is on the site while button19 waits to restore it (watched from a thread of its own, not the busy pool).
-                var changed = false;
-                new Thread(() => { try { AppHost.WaitFor(() => (int)Item("m10000000002")["price"] == 3400 ? "" : null, 60); changed = true; } catch (TimeoutException) { } }) { IsBackground = true }.Start();
                 app.Click("button19");
-                Assert.True(changed);
                 Assert.Contains("価格変更処理が完了しました。", app.Messages);
-                Assert.Equal(1880, (int)Item("m10000000001")["price"]);
-                Assert.Equal(3500, (int)Item("m10000000002")["price"]);
+                // The flagged item's price was changed on the site, then restored.
+                Assert.Equal(new[] { 1880 }, Item("m10000000001")["priceEdits"].Select(p => (int)p));
+                Assert.Equal(new[] { 3400, 3500 }, Item("m10000000002")["priceEdits"].Select(p => (int)p));
                 Assert.Equal(800, (int)Item("m10000000003")["price"]);
                 Assert.Equal(new[] { "価格改定済み", "元の価格に戻す済み", "", "" }, Column(app, "dataGridView3", 10));
                 Assert.Equal(new[] { "1880", "3400", "", "" }, Column(app, "dataGridView3", 5));

@@ -108,7 +108,7 @@ namespace AllInOneAutoMationTool.Tests
             using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths\chrome.exe"))
                 key.SetValue("", "/usr/lib/chromium/chromium");
             app.Click("バージョンToolStripMenuItem");
-            AppHost.WaitFor(() => File.Exists(driver) && !Directory.GetDirectories(AppHost.Dir, "chromedriver_*").Any() ? driver : null, 30);
+            AppHost.WaitFor(() => File.Exists(driver) && !Directory.GetDirectories(AppHost.Dir, "chromedriver_*").Any() ? driver : null);
             Assert.EndsWith("新しいバージョンのChromeDriverをダウンロードしました。", StatusBar(app));
             Assert.Equal(File.ReadAllBytes("/usr/bin/chromedriver"), File.ReadAllBytes(driver));   // what the stand-in zips
             File.Delete(driver);

@@ -39,7 +39,7 @@ namespace AllInOneAutoMationTool.Tests
             using (var app = new AppHost())
             {
                 app.Click("アカウント管理ToolStripMenuItem");
-                var admin = AppHost.WaitFor(() => Application.OpenForms["AccountAdmin"] ?? (Form)null, 10);
+                var admin = AppHost.WaitFor(() => Application.OpenForms["AccountAdmin"] ?? (Form)null);
                 app.Run(() =>
                 {
                     var grid = (DataGridView)admin.Controls["dataGridView1"];

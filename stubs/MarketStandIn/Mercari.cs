@@ -14,6 +14,7 @@ class MItem
     public string Id, Seller, Name, Description, Brand, Size, Condition, Payer, Method, Area, Days, Status, Created, Updated;
     public string[] Category;
     public int Price, Likes, Comments;
+    public List<int> PriceEdits;   // each price the edit page saved, in order
     public List<string> Photos = new();
     public MTrade Transaction;
 }
@@ -74,7 +75,7 @@ static class Mercari
         g.MapPost("/sell/edit/{id}", async (HttpContext c, string id) =>
         {
             var i = Find(id);
-            if (i != null && int.TryParse(F(await c.Request.ReadFormAsync(), "price"), out var p)) { i.Price = p; i.Updated = Now(); }
+            if (i != null && int.TryParse(F(await c.Request.ReadFormAsync(), "price"), out var p)) { i.Price = p; i.Updated = Now(); (i.PriceEdits ??= new()).Add(p); }
             return Results.Redirect("/item/" + id);
         });
         g.MapPost("/sell/edit/{id}/suspend", (string id) => Suspend(id, "/sell/edit/" + id));
