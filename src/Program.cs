@@ -365,11 +365,12 @@ namespace AllInOneAutoMationTool
             textBox77.Text = Settings.Default.mercariMsg3;
             ライセンスキーToolStripMenuItem.Text = "ライセンスキー【" + Settings.Default.licenseKey + "】";
             // Accounts are loaded before an account is selected. With no accounts, currentAccount
-            // stays empty and buttons 26 and 98 stay disabled.
+            // stays empty and buttons 26 and 98 stay disabled. The last selected account is
+            // selected again while it is still listed, else the first one.
             readAccountList();
             if (comboBox28.Items.Count > 0)
             {
-                comboBox28.SelectedIndex = 0;
+                comboBox28.SelectedIndex = Math.Max(0, comboBox28.Items.IndexOf(Settings.Default.lastSelectedUser));
             }
             currentAccount = comboBox28.Text;
             checkBox3.Checked = Settings.Default.chkTradeMsg;

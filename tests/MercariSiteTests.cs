@@ -76,6 +76,7 @@ namespace AllInOneAutoMationTool.Tests
             AppHost.ResetMarket();
             using (var app = new AppHost())
             {
+                app.Run(() => app.C<ComboBox>("comboBox28").SelectedIndex = 0);   // not the account another test closed with
                 app.Click("button26");
                 Assert.True(Directory.Exists(p1));
                 Assert.Equal("https://jp.mercari.com/mypage/", BrowserUrl());

@@ -22,10 +22,13 @@ namespace AllInOneAutoMationTool.Tests
                 app.Set("textBox77", "ご購入ありがとうございます");
                 app.Set("textBox4", "/tmp/list.xlsx");
                 app.Click("設定を保存するToolStripMenuItem");
+                app.Run(() => app.C<ComboBox>("comboBox28").SelectedIndex = 1);   // saved by closing
             }
             AppHost.ReloadSettings();
             using (var app = new AppHost())
             {
+                Assert.Equal("shop2", app.Get(() => app.C<ComboBox>("comboBox28").Text));
+                Assert.Equal("shop2", app.C<string>("currentAccount"));
                 Assert.Equal("sheet-id-1", app.Get(() => app.C<TextBox>("textBox66").Text));
                 Assert.Equal("ご購入ありがとうございます", app.Get(() => app.C<TextBox>("textBox77").Text));
                 Assert.Equal("/tmp/list.xlsx", app.Get(() => app.C<TextBox>("textBox4").Text));
