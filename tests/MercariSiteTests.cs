@@ -105,9 +105,7 @@ namespace AllInOneAutoMationTool.Tests
         static void VersionMenu(AppHost app)
         {
             var driver = Path.Combine(AppHost.Dir, "chromedriver.exe");
-            File.Delete(driver);
-            using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths\chrome.exe"))
-                key.SetValue("", "/usr/lib/chromium/chromium");
+            File.Delete(driver);   // Chrome's path is the one the install registers
             app.Click("バージョンToolStripMenuItem");
             AppHost.WaitFor(() => File.Exists(driver) && !Directory.GetDirectories(AppHost.Dir, "chromedriver_*").Any() ? driver : null);
             Assert.EndsWith("新しいバージョンのChromeDriverをダウンロードしました。", StatusBar(app));
