@@ -185,7 +185,7 @@ namespace AllInOneAutoMationTool.Tests
         public void Dispose()
         {
             try { Run(() => Form.Close()); } catch (Exception) { }
-            thread.Join(30000);
+            thread.Join(TimeSpan.FromMinutes(5));   // as long as WaitFor: closing quits the browser, which a loaded machine slows
         }
     }
 }
