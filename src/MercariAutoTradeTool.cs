@@ -96,8 +96,8 @@ namespace AllInOneAutoMationTool
             }
             catch
             {
-                // Closes any workbook that was opened before the failure, so mWorkBook is null
-                // again.
+                // Closes any workbook that was opened before the failure and quits Excel, so
+                // mWorkBook and mApp are null again.
                 ExcelClose();
                 return false;
             }
@@ -113,6 +113,13 @@ namespace AllInOneAutoMationTool
                 this.mWorkBook.Close(Type.Missing, Type.Missing, Type.Missing);
                 // Clearing the field makes a second call do nothing.
                 this.mWorkBook = null;
+            }
+            // Quits and releases the hidden Excel that ExcelOpen started.
+            if (this.mApp != null)
+            {
+                this.mApp.Quit();
+                if (Marshal.IsComObject(this.mApp)) Marshal.ReleaseComObject(this.mApp);
+                this.mApp = null;
             }
         }
 
@@ -246,10 +253,12 @@ namespace AllInOneAutoMationTool
             try
             {
                 webDriver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(1);
-                // Polls until the listing area exists. The only other way out is the error text in
-                // the main content, which ends the whole run.
+                // Polls up to one minute until the listing area exists. The deadline, like the
+                // error text in the main content, ends the whole run.
+                DateTime oTime = DateTime.Now.AddMinutes(1);
                 while (webDriver.FindElements(OpenQA.Selenium.By.Id("currentListing")).Count == 0)
                 {
+                    if (DateTime.Now >= oTime) return;
                     if(webDriver.FindElements(OpenQA.Selenium.By.Id("my-page-main-content")).Count > 0)
                     {
                         if(webDriver.FindElement(OpenQA.Selenium.By.Id("my-page-main-content")).Text.Contains("エラーが発生しました"))
@@ -340,10 +349,12 @@ namespace AllInOneAutoMationTool
                 {
                     webDriver.Url = itemUrlList[i];
 
-                    // Waits for the delete control on each edit page. The error text ends the run,
-                    // and listings not yet visited stay undeleted.
+                    // Waits up to one minute for the delete control on each edit page. The error
+                    // text or the deadline ends the run, and listings not yet visited stay undeleted.
+                    oTime = DateTime.Now.AddMinutes(1);
                     while (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("div[testid='delete-button']")).Count == 0)
                     {
+                        if (DateTime.Now >= oTime) return;
                         if (webDriver.FindElements(OpenQA.Selenium.By.Id("my-page-main-content")).Count > 0)
                         {
                             if (webDriver.FindElement(OpenQA.Selenium.By.Id("my-page-main-content")).Text.Contains("エラーが発生しました"))
