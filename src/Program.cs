@@ -23,10 +23,12 @@ namespace AllInOneAutoMationTool
         /// <summary>
         /// The count field picks the image slot. At 0 the path goes straight into the file input.
         /// At 1 to 9 the (count+1)th slot div is clicked and the native Open dialog is filled, e.g.
-        /// count 3 clicks div[4]. At 10 or more nothing happens. The wait loops have no time limit.
+        /// count 3 clicks div[4]. At 10 or more nothing happens. The wait loops give up after one
+        /// minute and leave the slot empty.
         /// </summary>
         public void uploadFile(string filePath)
         {
+            DateTime oTime = DateTime.Now.AddMinutes(1);
             switch (count)
             {
                 case 0:
@@ -39,6 +41,7 @@ namespace AllInOneAutoMationTool
                 case 1:
                     while (true)
                     {
+                        if (DateTime.Now >= oTime) break;
                         if (webDriver.FindElements(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[2]/div")).Count > 0)
                         {
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[2]/div")).Click();
@@ -55,6 +58,7 @@ namespace AllInOneAutoMationTool
                 case 2:
                     while (true)
                     {
+                        if (DateTime.Now >= oTime) break;
                         if (webDriver.FindElements(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[3]/div")).Count > 0)
                         {
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[3]/div")).Click();
@@ -71,6 +75,7 @@ namespace AllInOneAutoMationTool
                 case 3:
                     while (true)
                     {
+                        if (DateTime.Now >= oTime) break;
                         if (webDriver.FindElements(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[4]/div")).Count > 0)
                         {
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[4]/div")).Click();
@@ -87,6 +92,7 @@ namespace AllInOneAutoMationTool
                 case 4:
                     while (true)
                     {
+                        if (DateTime.Now >= oTime) break;
                         if (webDriver.FindElements(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[5]/div")).Count > 0)
                         {
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[5]/div")).Click();
@@ -102,6 +108,7 @@ namespace AllInOneAutoMationTool
                 case 5:
                     while (true)
                     {
+                        if (DateTime.Now >= oTime) break;
                         if (webDriver.FindElements(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[6]/div")).Count > 0)
                         {
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[6]/div")).Click();
@@ -118,6 +125,7 @@ namespace AllInOneAutoMationTool
                 case 6:
                     while (true)
                     {
+                        if (DateTime.Now >= oTime) break;
                         if (webDriver.FindElements(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[7]/div")).Count > 0)
                         {
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[7]/div")).Click();
@@ -134,6 +142,7 @@ namespace AllInOneAutoMationTool
                 case 7:
                     while (true)
                     {
+                        if (DateTime.Now >= oTime) break;
                         if (webDriver.FindElements(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[8]/div")).Count > 0)
                         {
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[8]/div")).Click();
@@ -150,6 +159,7 @@ namespace AllInOneAutoMationTool
                 case 8:
                     while (true)
                     {
+                        if (DateTime.Now >= oTime) break;
                         if (webDriver.FindElements(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[9]/div")).Count > 0)
                         {
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[9]/div")).Click();
@@ -166,6 +176,7 @@ namespace AllInOneAutoMationTool
                 case 9:
                     while (true)
                     {
+                        if (DateTime.Now >= oTime) break;
                         if (webDriver.FindElements(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[10]/div")).Count > 0)
                         {
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[2]/div/div/div[2]/div/div[10]/div")).Click();
@@ -271,7 +282,8 @@ namespace AllInOneAutoMationTool
 
                         // Success advances the shared upload counter. In uploadFile, cases 1 to 9
                         // move to the next slot only through this line. A false return leaves
-                        // count unchanged, and the caller clicks the same slot again.
+                        // count unchanged, and the caller clicks the same slot again until its
+                        // one-minute deadline.
                         count++;
                         return true;
                     }
@@ -434,6 +446,7 @@ namespace AllInOneAutoMationTool
             dataGridView2.Rows.Clear();
             if (File.Exists(textBox4.Text))
             {
+                nameList.Clear();
                 ArrayList alItems = ExcelRead(textBox4.Text, 1, 2, 2, 27);
                 foreach (ArrayList alItem in alItems)
                 {
@@ -482,11 +495,12 @@ namespace AllInOneAutoMationTool
                         {
                             // An empty textBox75 takes every row; otherwise only rows whose column
                             // A equals it exactly.
-                            if ((textBox75.Text != "" && values[i][0] != null && values[i][0].ToString() == textBox75.Text) || textBox75.Text == "")
+                            if ((textBox75.Text != "" && values[i].Count > 0 && values[i][0] != null && values[i][0].ToString() == textBox75.Text) || textBox75.Text == "")
                             {
                                 // The first row with both B and C empty ends the data; later rows
-                                // are ignored even if filled.
-                                if (values[i][1] == null && values[i][2] == null)
+                                // are ignored even if filled. The Sheets API leaves out trailing
+                                // empty cells, so a missing cell counts as empty.
+                                if ((values[i].Count < 2 || values[i][1] == null) && (values[i].Count < 3 || values[i][2] == null))
                                 {
                                     break;
                                 }
@@ -503,7 +517,7 @@ namespace AllInOneAutoMationTool
                             }
                             else
                             {
-                                if (values[i][1] == null && values[i][2] == null)
+                                if ((values[i].Count < 2 || values[i][1] == null) && (values[i].Count < 3 || values[i][2] == null))
                                 {
                                     break;
                                 }
@@ -634,12 +648,14 @@ namespace AllInOneAutoMationTool
             try
             {
                 webDriver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(1);
-                // Waits with no limit for the listings container. It leaves early only on the
-                // site's error text, and then skips the grid pruning at the end.
+                // Waits up to one minute for the listings container. It leaves early on the
+                // site's error text; either exit skips the grid pruning at the end.
+                DateTime oTime = DateTime.Now.AddMinutes(1);
                 while (true)
                 {
                     if (webDriver.FindElements(By.Id("currentListing")).Count == 0)
                     {
+                        if (DateTime.Now >= oTime) return;
                         if (webDriver.FindElements(By.Id("my-page-main-content")).Count > 0)
                         {
                             if (webDriver.FindElement(By.Id("my-page-main-content")).Text.Contains("エラーが発生しました"))
@@ -733,12 +749,14 @@ namespace AllInOneAutoMationTool
                 {
                     webDriver.Url = hrefList[i];
 
-                    // Waits with no limit for the suspend control. The error text returns at once
-                    // and leaves the remaining items and the grid pruning undone.
+                    // Waits up to one minute for the suspend control. The error text or the
+                    // deadline returns and leaves the remaining items and the grid pruning undone.
+                    oTime = DateTime.Now.AddMinutes(1);
                     while (true)
                     {
                         if (webDriver.FindElements(By.CssSelector("div[testid='suspend-button']")).Count == 0)
                         {
+                            if (DateTime.Now >= oTime) return;
                             if (webDriver.FindElements(By.Id("my-page-main-content")).Count > 0)
                             {
                                 if (webDriver.FindElement(By.Id("my-page-main-content")).Text.Contains("エラーが発生しました"))
