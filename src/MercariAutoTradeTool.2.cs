@@ -537,6 +537,8 @@ namespace AllInOneAutoMationTool
             // CSVファイルを読み込み
             StreamReader cReader = new StreamReader(textBox9.Text, Encoding.Default);
             bool boolColum = true;
+            // The reader is closed even when a line fails to parse.
+            using (cReader)
             while (!cReader.EndOfStream)
             {
                 if (boolColum)
