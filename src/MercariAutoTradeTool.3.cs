@@ -218,14 +218,15 @@ namespace AllInOneAutoMationTool
                         myChromeOptions.AddArgument("--no-sandbox");
                         myChromeOptions.AddArgument("--start-maximized");
 
+                        webDriver.Dispose();
                         webDriver = new ChromeDriver(ds, myChromeOptions);
 
                         continue;
                     }
-
+                    MessageBox.Show("出品中商品の取得中にエラーが発生しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // Reached on success and on any error other than a lost browser. Those other
-                // errors are dropped without a message.
+                // errors are shown in a message first.
                 break;
 
             }
@@ -278,7 +279,7 @@ namespace AllInOneAutoMationTool
                 System.Threading.Thread.Sleep(2000);
 
                 // Cell 7 holds the new price. Zero or less marks the row as invalid and leaves the
-                // price field as it is.
+                // price field as it is, unsubmitted.
                 int updatePrice1 = int.Parse(r.Cells[7].Value.ToString());
 
                 if (updatePrice1 > 0)
@@ -306,7 +307,7 @@ namespace AllInOneAutoMationTool
                 }
 
 
-                if (webDriver.FindElements(By.XPath("//*[@id='sell-container']/div/div/form[2]/div/button")).Count > 0)
+                if (updatePrice1 > 0 && webDriver.FindElements(By.XPath("//*[@id='sell-container']/div/div/form[2]/div/button")).Count > 0)
                 {
                     webDriver.FindElement(By.XPath("//*[@id='sell-container']/div/div/form[2]/div/button")).Click();
                     r.Cells[10].Value = "価格改定済み";
@@ -378,6 +379,7 @@ namespace AllInOneAutoMationTool
         private void changePriceCheck()
         {
             bool nagousa;
+            int errCnt = 0;
 
             do
             {
@@ -442,7 +444,7 @@ namespace AllInOneAutoMationTool
                 }
 
                 // The whole pass repeats while any checked row with the restore flag has a result
-                // other than the restored text.
+                // other than the restored text, at most 51 times.
                 nagousa = false;
 
                 for (int i = 0; i < dataGridView3.Rows.Count; i++)
@@ -461,6 +463,12 @@ namespace AllInOneAutoMationTool
                         }
                     }
 
+                }
+
+                errCnt++;
+                if (errCnt > 50)
+                {
+                    break;
                 }
             } while (nagousa);
         }
@@ -627,7 +635,7 @@ namespace AllInOneAutoMationTool
                         r.Cells[8].Value = int.Parse(r.Cells[7].Value.ToString()) + int.Parse(textBox5.Text);
                     }
                 }
-                if (int.Parse(r.Cells[6].Value.ToString()) <= 300)
+                if (int.Parse(r.Cells[7].Value.ToString()) <= 300)
                 {
                     r.Cells[10].Value = "変更後の金額不正";
                 }
@@ -922,6 +930,7 @@ namespace AllInOneAutoMationTool
 
             // Saves to the path chosen in textBox16, replacing any file already there.
             workbook.SaveAs(this.textBox16.Text);
+            workbook.Dispose();
 
             MessageBox.Show("再出品データ出力が完了しました。");
 
