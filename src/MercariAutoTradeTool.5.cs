@@ -239,6 +239,11 @@ namespace AllInOneAutoMationTool
                             webDriver.FindElement(By.XPath("//*[@id='__next']/div/div[2]/div/form/div[7]/button[1]")).Click();
                             Thread.Sleep(2000);
                         }
+                        else
+                        {
+                            // Nothing was submitted, so the original item is kept and the row stays.
+                            continue;
+                        }
                         // Runs the same button sequence as the 削除 branch, on the item whose ID is
                         // in column 2.
                         webDriver.Url = "https://jp.mercari.com/item/" + dgvr.Cells[2].Value.ToString();
@@ -277,6 +282,8 @@ namespace AllInOneAutoMationTool
                             }
                             catch
                             {
+                                // The item was not deleted, so the row stays.
+                                continue;
                             }
                         }
                     }
@@ -294,12 +301,15 @@ namespace AllInOneAutoMationTool
                             }
                             catch
                             {
+                                // The item was not stopped, so the row stays.
+                                continue;
                             }
                         }
                     }
 
                     // Every checked row that is not 処理なし reaches this point, including rows whose
-                    // buttons were not found or whose value matched none of the branches.
+                    // buttons were not found or whose value matched none of the branches, but not
+                    // a 再出品 row with no submit button nor a 削除 or 公開停止 row whose click failed.
                     complete.Add(dgvr.Cells[2].Value.ToString());
                 }
             }
@@ -330,6 +340,7 @@ namespace AllInOneAutoMationTool
                         }
 
                         var js = (IJavaScriptExecutor)webDriver;
+                        var found = false;
                         while (true)
                         {
                             //ページ内のすべてのみんなの再出品ボタンをショーする
@@ -338,7 +349,6 @@ namespace AllInOneAutoMationTool
                             // relisting button on the page is forced visible first.
                             js.ExecuteScript("var elements = document.getElementsByClassName('mypage-relisting-button'); elements = Array.from(elements); elements.forEach(x => x.style = 'display: block;');");
 
-                            var found = false;
                             for (var i2 = 0; i2 < webDriver.FindElements(By.TagName("mer-list-item")).Count; i2++)
                             {
                                 var aa = webDriver.FindElements(By.TagName("mer-list-item"))[i2].GetAttribute("data-item-id");
@@ -392,10 +402,13 @@ namespace AllInOneAutoMationTool
                             }
                         }
                         // The fixed textBox6 wait follows every such row, including the last one.
-                        // An item never found on any page is still marked complete and removed.
+                        // An item never found on any page stays in the grid.
                         var t = int.Parse(textBox6.Text);
                         Thread.Sleep(1000 * t);
-                        complete.Add(dgvr.Cells[2].Value.ToString());
+                        if (found)
+                        {
+                            complete.Add(dgvr.Cells[2].Value.ToString());
+                        }
                     }
                 }
             }
