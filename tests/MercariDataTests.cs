@@ -99,6 +99,13 @@ namespace AllInOneAutoMationTool.Tests
                 app.Click("button4");
                 Assert.Equal(new[] { "帽子1", "帽子3" }, Column(app, "dataGridView2", 0));
                 Assert.Equal(new[] { "True", "True" }, Column(app, "dataGridView2", 24));
+
+                // A row holding only its key comes back one cell long and ends the data.
+                WriteBook(Path.Combine(SheetsDir, "sell-sheet-2.xlsx"), "出品リスト",
+                    Listing("A", "帽子1", 1200, 3), new object[] { "A" }, Listing("A", "帽子3", 1400, 5));
+                app.Set("textBox4", "https://docs.google.com/spreadsheets/d/sell-sheet-2/edit#gid=0");
+                app.Click("button4");
+                Assert.Equal(new[] { "帽子1" }, Column(app, "dataGridView2", 0));
                 app.Set("textBox4", "");
             }
         }
@@ -133,7 +140,7 @@ namespace AllInOneAutoMationTool.Tests
                 }
                 Assert.Contains("一括価格変更が完了しました。", app.Messages);
 
-                // A current price of 300 or less is flagged.
+                // A new price of 300 or less is flagged.
                 Check(app, "dataGridView3", false, false, true);
                 app.Run(() => app.C<ComboBox>("comboBox2").SelectedIndex = 0);
                 app.Click("button12");
