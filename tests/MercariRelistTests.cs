@@ -66,6 +66,19 @@ namespace AllInOneAutoMationTool.Tests
                 Assert.Equal(new[] { "価格改定済み", "元の価格に戻す済み", "", "" }, Column(app, "dataGridView3", 10));
                 Assert.Equal(new[] { "1880", "3400", "", "" }, Column(app, "dataGridView3", 5));
                 Assert.Equal(new[] { "1", "1", "", "" }, Column(app, "dataGridView3", 3));
+
+                // A new price of 0 is not submitted; a flagged sold item, which has no edit page, does not keep the run going.
+                app.Run(() =>
+                {
+                    var g = app.C<DataGridView>("dataGridView3");
+                    g.Rows[0].Cells[7].Value = "0";
+                    g.Rows[1].Cells[0].Value = false;
+                    g.Rows.Add(true, "m30000000001", "長襦袢 白", "", "", "", "2000", "1900", "1900", true, "", "0", "0", "", 5);
+                });
+                app.Click("button19");
+                Assert.Equal(new[] { 1880 }, Item("m10000000001")["priceEdits"].Select(p => (int)p));
+                Assert.Equal(new[] { "変更後の金額不正", "元の価格に戻す済み", "", "", "" }, Column(app, "dataGridView3", 10));
+                Assert.Equal(new[] { "1880", "3400", "", "", "" }, Column(app, "dataGridView3", 5));
             }
         }
 
