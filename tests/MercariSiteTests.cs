@@ -235,6 +235,11 @@ namespace AllInOneAutoMationTool.Tests
                 app.Click("button16");
                 Assert.Equal(new[] { new[] { "m94000000004", "靴4", "4000", "3900", "3900", "True", "4", "1", "3" } }.Concat(first).ToArray(), rows(app));
                 app.Set("textBox38", "");
+
+                // A price step that is no number stops the fetch with a message.
+                app.Set("textBox5", "");
+                app.Click("button16");
+                Assert.Contains("出品中商品の取得中にエラーが発生しました。", app.Messages);
             }
         }
 
