@@ -188,11 +188,13 @@ namespace AllInOneAutoMationTool
             if (comboBox13.Text == "出品中商品から再出品")
             {
                 webDriver.Url = "https://jp.mercari.com/mypage";
-                // Spins until the listing block has rendered. Setting Url alone does not guarantee
-                // it is present yet.
+                // Spins up to one minute until the listing block has rendered. Setting Url alone
+                // does not guarantee it is present yet.
+                DateTime oTime = DateTime.Now.AddMinutes(1);
                 while (webDriver.FindElements(OpenQA.Selenium.By.Id("currentListing")).Count == 0)
                 {
                     //待機
+                    if (DateTime.Now >= oTime) return;
                 }
 
                 List<string> sUrl = new List<string>();

@@ -448,7 +448,8 @@ namespace AllInOneAutoMationTool
             {
                 nameList.Clear();
                 ArrayList alItems = ExcelRead(textBox4.Text, 1, 2, 2, 27);
-                foreach (ArrayList alItem in alItems)
+                // ExcelRead gives null for a file that cannot be opened as a workbook.
+                foreach (ArrayList alItem in alItems ?? new ArrayList())
                 {
                     dataGridView2.Rows.Add(alItem.ToArray());
                 }

@@ -76,6 +76,14 @@ namespace AllInOneAutoMationTool.Tests
                 app.Click("button4");
                 Assert.Empty(app.Messages);
                 Assert.Equal(2, Column(app, "dataGridView2", 0).Length);
+
+                // A file that is no workbook loads nothing.
+                var txt = Path.Combine(AppHost.Dir, "sell-list.txt");
+                File.WriteAllText(txt, "x");
+                app.Set("textBox4", txt);
+                app.Click("button4");
+                Assert.Empty(Column(app, "dataGridView2", 0));
+                app.Set("textBox4", "");
             }
         }
 
