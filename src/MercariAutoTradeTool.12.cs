@@ -44,7 +44,7 @@ namespace AllInOneAutoMationTool
                 ChromeDriverService driverService = ChromeDriverService.CreateDefaultService();
                 driverService.HideCommandPromptWindow = true;
                 ChromeOptions options = new ChromeOptions();
-                string path = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string path = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     path = textBox7.Text;
@@ -157,6 +157,8 @@ namespace AllInOneAutoMationTool
             else
             {
                 bool again = true;
+                // One minute covers the reloads and the polling below; then the run ends.
+                DateTime oTime = DateTime.Now.AddMinutes(1);
                 while (again)
                 {
                     // The page is reloaded whenever the main content shows the error text.
@@ -165,6 +167,7 @@ namespace AllInOneAutoMationTool
                     webDriver.Url = "https://jp.mercari.com/mypage/listings/in_progress";
                     while (webDriver.FindElements(By.Id("inTransaction")).Count == 0)
                     {
+                        if (DateTime.Now >= oTime) return;
                         if (webDriver.FindElements(By.Id("my-page-main-content")).Count > 0)
                         {
                             if(webDriver.FindElement(By.Id("my-page-main-content")).Text.Contains("エラーが発生しました"))
@@ -259,8 +262,11 @@ namespace AllInOneAutoMationTool
                 url_mercari = webDriver.Url;
                 url_mercari = url_mercari.Split('/')[url_mercari.Split('/').Length-1];
 
+                // A single one-minute deadline covers the sidebar and chat waits; then the run ends.
+                DateTime oTime = DateTime.Now.AddMinutes(1);
                 while (webDriver.FindElements(By.Id("transaction-sidebar")).Count == 0)
                 {
+                    if (DateTime.Now >= oTime) return;
                 }
 
                 IWebElement div = webDriver.FindElement(By.Id("transaction-sidebar"));
@@ -307,7 +313,7 @@ namespace AllInOneAutoMationTool
                 // stays empty.
                 seikyu_name = seikyu_name.Replace(" 様", "");
 
-                while (webDriver.FindElements(By.CssSelector("div[data-testid='transaction:chat']")).Count == 0) { }
+                while (webDriver.FindElements(By.CssSelector("div[data-testid='transaction:chat']")).Count == 0) { if (DateTime.Now >= oTime) return; }
                 int hiHyouka = 0;
                 // hiHyouka ends as 0 or 1. It becomes 1 at the first chat message containing
                 // textBox69's text.
@@ -527,11 +533,11 @@ namespace AllInOneAutoMationTool
                     for (int j = 0; j <= dataGridView9.Rows.Count - 1; j++)
                     {
                         // Sheet column A is matched against the item id in the grid's third
-                        // column. On a match, column G's value replaces the status in the fifth
-                        // column.
+                        // column. On a match, column G's value (empty when the API leaves it
+                        // out) replaces the status in the fifth column.
                         if (i[0].ToString() == dataGridView9.Rows[j].Cells[2].Value.ToString())
                         {
-                            dataGridView9.Rows[j].Cells[4].Value = i[6];
+                            dataGridView9.Rows[j].Cells[4].Value = i.Count > 6 ? i[6] : "";
                             dataGridView9.Rows[j].Cells[7].Value = row_num;
                             break;
                         }

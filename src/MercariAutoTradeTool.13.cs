@@ -145,11 +145,12 @@ namespace AllInOneAutoMationTool
                     Random r = new Random();
                     int interval = r.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
                     Thread.Sleep(1000 * interval);         //秒数待機
-                    // Spins on the UI thread, with no limit and no pause, until the chat block
-                    // appears. The form does not respond during the wait.
+                    // Spins on the UI thread, with no pause, until the chat block appears. The form
+                    // does not respond during the wait; after one minute the run ends.
+                    DateTime oTime = DateTime.Now.AddMinutes(1);
                     while (webDriver.FindElements(By.CssSelector("div[data-testid='transaction:chat']")).Count == 0 )               //チャット機能が利用できない状態なら、利用可能になるまで待機
                     {
-                        //dummy
+                        if (DateTime.Now >= oTime) return;
                     }
                     var divElement = webDriver.FindElement(By.CssSelector("div[data-testid='transaction:chat']"));                        //チャットメッセージ履歴を取得
                     var chatFlag = 0;
@@ -185,6 +186,7 @@ namespace AllInOneAutoMationTool
                     {
                         interval = r.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
                         Thread.Sleep(1000 * interval);         //秒数待機
+                        bool notified = false;
                         for (int j = 0; j < webDriver.FindElements(By.TagName("div")).Count; j++)                                     //divタグの要素を一つずつ繰り返し始める。無駄に長いが終了条件を満たせば最後まではforを調べないので、そこまで重くはない。
                         {
                             var divElement2 = webDriver.FindElements(By.TagName("div"))[j];                                             //該当要素を取得
@@ -204,6 +206,7 @@ namespace AllInOneAutoMationTool
                                         if (ButtonElemet.FindElements(By.TagName("button")).Count > 0)
                                         {
                                             ButtonElemet.FindElement(By.TagName("button")).SendKeys(Keys.Enter);                                //ボタンをクリック
+                                            notified = true;
                                         }
                                     }
                                     catch
@@ -214,9 +217,10 @@ namespace AllInOneAutoMationTool
                                 break;                                                                                                      //divを取得するループを抜けて終了
                             }
                         }
-                        // The sheet is written only when column 7 holds the spreadsheet row number
-                        // of this order. A non-numeric value throws at int.Parse below.
-                        if (currentRow.Cells[7].Value != null && currentRow.Cells[7].Value.ToString() != "")
+                        // The sheet is written only when the notice dialog was confirmed and column 7
+                        // holds the spreadsheet row number of this order. A non-numeric value throws
+                        // at int.Parse below.
+                        if (notified && currentRow.Cells[7].Value != null && currentRow.Cells[7].Value.ToString() != "")
                         {
                             UserCredential credential;
                             // client_secret.json is opened relative to the working directory, but
@@ -450,14 +454,14 @@ namespace AllInOneAutoMationTool
             for (int i = 0; i < dataGridView.RowCount; i++)
             {
                 // Values are written unquoted, so a comma inside a cell moves the later fields
-                // into the wrong columns. A null in columns 7 to 9 throws at ToString.
-                sw.Write(dataGridView[8, i].Value.ToString().Replace("〒", "") + comma);                          //郵便番号記入
+                // into the wrong columns. A null in columns 7 to 9 gives an empty field.
+                sw.Write(dataGridView[8, i].Value?.ToString().Replace("〒", "") + comma);                          //郵便番号記入
                 // The honorific has its own column, so it is stripped from the name.
-                sw.Write(dataGridView[7, i].Value.ToString().Replace(" 様", "") + comma);                         //名前記入
+                sw.Write(dataGridView[7, i].Value?.ToString().Replace(" 様", "") + comma);                         //名前記入
                 sw.Write("様" + comma);
                 // The address is cut into four 20-character lines, and anything past 80 characters
                 // is dropped. For example, 45 characters give 20, 20, 5 and an empty field.
-                var address = dataGridView[9, i].Value.ToString();
+                var address = dataGridView[9, i].Value?.ToString() ?? "";
                 if (address.Length > 20)
                 {
                     sw.Write(address.Substring(0, 20) + comma);
@@ -594,7 +598,7 @@ namespace AllInOneAutoMationTool
             var fileName = DateTime.Now.ToString("yyyyMMdd") + "定形外発送.xlsx";
             var sheetName = DateTime.Now.ToString("yyyyMMdd") + "_定形外発送";             //ワークシート名の衝突で落ちるので対策
 
-            XLWorkbook excelWorkBook = new XLWorkbook();
+            XLWorkbook excelWorkBook = null;
             IXLWorksheet excelSheet=null;                                                           //nullを代入してIXLWorksheet型で初期化できた
             if (!File.Exists(fileName))                                                             //発送データの定型外表がなかったら新規に作成
             {
@@ -645,6 +649,7 @@ namespace AllInOneAutoMationTool
                 excelWorkBook.SaveAs(fileName);
 
             }
+            excelWorkBook.Dispose();
             MessageBox.Show("定形外出力が完了しました。");
         }
     }

@@ -39,7 +39,7 @@ namespace AllInOneAutoMationTool
                     ChromeDriverService chromeDriverService = ChromeDriverService.CreateDefaultService();
                     chromeDriverService.HideCommandPromptWindow = true;
                     ChromeOptions chromeOptions = new ChromeOptions();
-                    string text = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                    string text = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                     if (textBox7.Text.Length > 0)
                     {
                         text = textBox7.Text;
@@ -54,14 +54,19 @@ namespace AllInOneAutoMationTool
                 List<string> list = new List<string>();
                 List<string> list2 = new List<string>();
                 bool loaded = false;
+                DateTime oTime = DateTime.Now.AddMinutes(1);
                 while (!loaded)
                 {
                     webDriver.Url = "https://jp.mercari.com/mypage/listings/in_progress";
                     loaded = true;
                     // Keeps reloading while the page shows エラーが発生しました. It polls with no delay
-                    // until either the list or the error appears.
+                    // until either the list or the error appears; after one minute the run ends.
                     while (webDriver.FindElements(By.Id("inTransaction")).Count == 0)
                     {
+                        if (DateTime.Now >= oTime)
+                        {
+                            return;
+                        }
                         if (webDriver.FindElements(By.Id("my-page-main-content")).Count > 0 && webDriver.FindElement(By.Id("my-page-main-content")).Text.Contains("エラーが発生しました"))
                         {
                             loaded = false;
@@ -128,8 +133,13 @@ namespace AllInOneAutoMationTool
                     // The last path segment is the transaction id, e.g. ".../transaction/m123"
                     // gives "m123". Line 238 rebuilds the URL from it.
                     text3 = text3.Split(new char[1] { '/' })[text3.Split(new char[1] { '/' }).Length - 1];
+                    oTime = DateTime.Now.AddMinutes(1);
                     while (webDriver.FindElements(By.Id("transaction-sidebar")).Count == 0)
                     {
+                        if (DateTime.Now >= oTime)
+                        {
+                            return;
+                        }
                     }
                     IWebElement webElement4 = webDriver.FindElement(By.Id("transaction-sidebar"));
                     if (webElement4.FindElements(By.TagName("mer-list")).Count > 0)
@@ -235,11 +245,11 @@ namespace AllInOneAutoMationTool
                         for (int m = 0; m <= dataGridView9.Rows.Count - 1; m++)
                         {
                             // Column A of the sheet is matched against the transaction id. Column
-                            // G (index 6) replaces the grid status, so the status shown afterwards
-                            // comes from the sheet and not from the page.
+                            // G (index 6, empty when the API leaves it out) replaces the grid status,
+                            // so the status shown afterwards comes from the sheet and not from the page.
                             if (item[0].ToString() == dataGridView9.Rows[m].Cells[2].Value.ToString())
                             {
-                                dataGridView9.Rows[m].Cells[4].Value = item[6];
+                                dataGridView9.Rows[m].Cells[4].Value = item.Count > 6 ? item[6] : "";
                                 dataGridView9.Rows[m].Cells[7].Value = num2;
                                 break;
                             }
@@ -280,8 +290,13 @@ namespace AllInOneAutoMationTool
                     // textBox71. Non-numeric text makes int.Parse throw.
                     int num6 = random.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
                     Thread.Sleep(1000 * num6);
+                    oTime = DateTime.Now.AddMinutes(1);
                     while (webDriver.FindElements(By.CssSelector("div[data-testid='transaction:chat']")).Count == 0)
                     {
+                        if (DateTime.Now >= oTime)
+                        {
+                            return;
+                        }
                     }
                     IWebElement parent = webDriver.FindElement(By.CssSelector("div[data-testid='transaction:chat']"));
                     int num7 = 0;
@@ -314,6 +329,7 @@ namespace AllInOneAutoMationTool
                     }
                     num6 = random.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
                     Thread.Sleep(1000 * num6);
+                    bool notified = false;
                     //連絡するボタンを押下
                     for (int num9 = 0; num9 < webDriver.FindElements(By.TagName("div")).Count; num9++)
                     {
@@ -342,6 +358,7 @@ namespace AllInOneAutoMationTool
                                     if (webDriver.FindElement(By.CssSelector("div[data-testid='dialog-action-button']")).FindElements(By.TagName("button")).Count > 0)
                                     {
                                         webDriver.FindElement(By.CssSelector("div[data-testid='dialog-action-button']")).FindElement(By.TagName("button")).SendKeys(Keys.Enter);
+                                        notified = true;
                                     }
                                 }
                                 catch
@@ -352,7 +369,8 @@ namespace AllInOneAutoMationTool
                         }
                     }
                     //ステータス書き込む
-                    if (dataGridViewRow.Cells[7].Value != null && dataGridViewRow.Cells[7].Value.ToString() != "")
+                    // Only a confirmed notice marks the sheet row.
+                    if (notified && dataGridViewRow.Cells[7].Value != null && dataGridViewRow.Cells[7].Value.ToString() != "")
                     {
                         UserCredential credential2;
                         // Authorizes again for each row, reusing the token cached in the same

@@ -35,7 +35,7 @@ namespace AllInOneAutoMationTool
                 var driverService = OpenQA.Selenium.Chrome.ChromeDriverService.CreateDefaultService();
                 driverService.HideCommandPromptWindow = true;
                 var options = new OpenQA.Selenium.Chrome.ChromeOptions();
-                string pass = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string pass = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     pass = textBox7.Text;
@@ -50,15 +50,17 @@ namespace AllInOneAutoMationTool
             List<string> itemUrlList = new List<string>();
             List<string> itemStatusList = new List<string>();
             bool reConnect = true;
+            DateTime oTime = DateTime.Now.AddMinutes(1);
             while (reConnect)
             {
                 reConnect = false;
                 webDriver.Url = "https://jp.mercari.com/mypage/listings/in_progress";
                 // This waits until the in-progress list exists. If the error page shows instead,
-                // the outer loop reloads the URL.
+                // the outer loop reloads the URL. After one minute the run ends.
                 while
                     (webDriver.FindElements(OpenQA.Selenium.By.Id("inTransaction")).Count == 0)
                 {
+                    if (DateTime.Now >= oTime) return;
                     //エラーページ
                     if (webDriver.FindElements(OpenQA.Selenium.By.Id("my-page-main-content")).Count > 0
                         && webDriver.FindElement(OpenQA.Selenium.By.Id("my-page-main-content")).Text.Contains("エラーが発生しました"))
@@ -140,7 +142,9 @@ namespace AllInOneAutoMationTool
                 // against sheet column A.
                 url = url.Split('/')[url.Split('/').Length - 1];
 
-                while (webDriver.FindElements(OpenQA.Selenium.By.Id("transaction-sidebar")).Count == 0) { }
+                // One minute covers the sidebar and chat waits; then the run ends.
+                oTime = DateTime.Now.AddMinutes(1);
+                while (webDriver.FindElements(OpenQA.Selenium.By.Id("transaction-sidebar")).Count == 0) { if (DateTime.Now >= oTime) return; }
                 var transactionSideBar = webDriver.FindElement(OpenQA.Selenium.By.Id("transaction-sidebar"));
                 if (transactionSideBar.FindElements(OpenQA.Selenium.By.TagName("mer-list")).Count > 0)
                 {
@@ -189,7 +193,7 @@ namespace AllInOneAutoMationTool
 
                 sendTo = sendTo.Replace(" 様", "");
 
-                while (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("div[data-testid='transaction:chat']")).Count == 0) { }
+                while (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("div[data-testid='transaction:chat']")).Count == 0) { if (DateTime.Now >= oTime) return; }
                 int value = 0;
                 for (int j = 0; j < webDriver.FindElement(OpenQA.Selenium.By.CssSelector("div[data-testid='transaction:chat']")).FindElements(OpenQA.Selenium.By.TagName("mer-text")).Count; j++)
                 {
@@ -230,7 +234,10 @@ namespace AllInOneAutoMationTool
                 }
                 sss = false;
                 webDriver.Url = "https://jp.mercari.com/transaction/" + ddd.Cells[2].Value.ToString();
-                while (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("mer-textarea[data-testid='transaction:evaluation-textarea']")).Count == 0) { }
+                // A row whose rating field doesn't show within a minute, or whose rating dialog
+                // fails, is unchecked, so its sheet row is not marked below.
+                oTime = DateTime.Now.AddMinutes(1);
+                while (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("mer-textarea[data-testid='transaction:evaluation-textarea']")).Count == 0) { if (DateTime.Now >= oTime) { ddd.Cells[0].Value = false; break; } }
                 if (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("mer-textarea[data-testid='transaction:evaluation-textarea']")).Count > 0)
                 {
                     webDriver.FindElement(OpenQA.Selenium.By.CssSelector("mer-textarea[data-testid='transaction:evaluation-textarea']")).SendKeys(textBox69.Text);
@@ -272,6 +279,7 @@ namespace AllInOneAutoMationTool
                             }
                             catch
                             {
+                                ddd.Cells[0].Value = false;
                             }
                         }
                         break;
@@ -381,7 +389,7 @@ namespace AllInOneAutoMationTool
 
                     var bodyObj = new Google.Apis.Sheets.v4.Data.ValueRange { Values = newValues };
 
-                    if (exitFlag)
+                    if (exitFlag && bool.Parse(dataGridView9.Rows[i].Cells[0].Value.ToString()))
                     {
                         // The status text is written to column G. USER_ENTERED makes the sheet
                         // parse it as if typed.
@@ -629,7 +637,12 @@ namespace AllInOneAutoMationTool
             WebRequest request = HttpWebRequest.Create(url);
             using (var response = (HttpWebResponse)request.GetResponse())
             using (var stream = response.GetResponseStream())
-                return Image.FromStream(stream);
+            {
+                // The image reads its stream as long as it lives, so it gets a copy that stays open.
+                var memory = new MemoryStream();
+                stream.CopyTo(memory);
+                return Image.FromStream(memory);
+            }
         }
     }
 }

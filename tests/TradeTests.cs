@@ -130,12 +130,14 @@ namespace AllInOneAutoMationTool.Tests
         [Fact]
         public void SendModeKeepsRowsAwaitingNoticeInTheSheetAndButton65SendsOnceAndMarksTheirRows()
         {
-            WriteSheet("m51000000001", "発送連絡待ち", "m51000000002", "発送連絡待ち", "m51000000003", "発送連絡済み");
+            // m51000000006's sheet row has no column G, so the sheet gives it six cells.
+            WriteSheet("m51000000001", "発送連絡待ち", "m51000000002", "発送連絡待ち", "m51000000003", "発送連絡済み", "m51000000006", "");
             using (var app = Start(Item("m51000000001", "浴衣", "trading", "発送待ち"),
                 Item("m51000000002", "帯", "trading", "発送待ち", false, Notice),
                 Item("m51000000003", "下駄", "trading", "発送待ち"),
                 Item("m51000000004", "巾着", "trading", "発送待ち"),
-                Item("m51000000005", "扇子", "trading", "受取評価待ち")))
+                Item("m51000000005", "扇子", "trading", "受取評価待ち"),
+                Item("m51000000006", "手拭い", "trading", "発送待ち")))
             {
                 UseSheet(app);
                 List(app, "一括送信");
@@ -152,6 +154,12 @@ namespace AllInOneAutoMationTool.Tests
                 Assert.Equal(new[] { "発送連絡待ち", "発送連絡済み", "発送連絡済み", "発送連絡済み" }, SheetG());
                 Assert.Empty(Column(app, 2));
                 Assert.Contains("一括送信処理が完了しました。", app.Messages);
+
+                // A row whose trade page shows no chat (the trade is gone) ends the run after a minute; the row stays.
+                app.Run(() => app.C<DataGridView>("dataGridView9").Rows.Add(true, "一括送信", "m51000000009", "", "発送連絡待ち", "", ""));
+                app.Click("button65");
+                Assert.Equal(new[] { "m51000000009" }, Column(app, 2));
+                Assert.Single(app.Messages, m => m == "一括送信処理が完了しました。");
             }
         }
 
@@ -215,9 +223,9 @@ namespace AllInOneAutoMationTool.Tests
         [Fact]
         public void Button88SendsMessageAndNoticeForRowsAwaitingNoticeAndMarksTheirSheetRows()
         {
-            WriteSheet("m54000000001", "発送連絡待ち", "m54000000002", "発送連絡済み");
+            WriteSheet("m54000000001", "発送連絡待ち", "m54000000002", "発送連絡済み", "m54000000004", "");
             using (var app = Start(Item("m54000000001", "浴衣", "trading", "発送待ち"),
-                Item("m54000000002", "帯", "trading", "発送待ち"),
+                Item("m54000000002", "帯", "trading", "発送待ち"), Item("m54000000004", "巾着", "trading", "発送待ち"),
                 Item("m54000000003", "扇子", "trading", "評価待ち")))
             {
                 UseSheet(app);
