@@ -379,8 +379,9 @@ namespace AllInOneAutoMationTool
                     for (int i = 0; i < values.Count; i++)
                     {
                         // Column A is a filter key matched against textBox79. An empty textBox79
-                        // takes every row.
-                        if ((textBox79.Text != "" && values[i][0] != null && values[i][0].ToString() == textBox79.Text) || textBox79.Text == "")
+                        // takes every row. The API leaves out trailing empty cells, so a blank row
+                        // has no cells at all and a missing cell counts as null below.
+                        if ((textBox79.Text != "" && values[i].Count > 0 && values[i][0] != null && values[i][0].ToString() == textBox79.Text) || textBox79.Text == "")
                         {
                             ArrayList rowData = new ArrayList();
                             // Column A is dropped, so sheet column B lands in grid cell 0 and
@@ -390,9 +391,8 @@ namespace AllInOneAutoMationTool
                                 rowData.Add(values[i][j]);
                             }
                             // The first row whose B and C are both null ends the read, whether or
-                            // not it matches the filter. Each row must return at least three cells
-                            // for this test.
-                            if (values[i][1] == null && values[i][2] == null)
+                            // not it matches the filter.
+                            if ((values[i].Count > 1 ? values[i][1] : null) == null && (values[i].Count > 2 ? values[i][2] : null) == null)
                             {
                                 break;
                             }
@@ -401,7 +401,7 @@ namespace AllInOneAutoMationTool
                                 data.Add(rowData);
                             }
                         }
-                        else if (values[i][1] == null && values[i][2] == null)
+                        else if ((values[i].Count > 1 ? values[i][1] : null) == null && (values[i].Count > 2 ? values[i][2] : null) == null)
                         {
                             break;
                         }

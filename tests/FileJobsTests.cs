@@ -381,7 +381,8 @@ namespace AllInOneAutoMationTool.Tests
         [Fact]
         public void RakumaListingLoadsFromSheetFilteredByKeyAndNeedsATab()
         {
-            AppHost.WriteBook(SheetFile("rakuma-sheet"), "出品", Rakuma("キー", "商品名", 0), Rakuma("k1", "商品A", 2), Rakuma("k2", "商品B", 1), Rakuma("k1", "商品C", 3));
+            // The last row has only its key; the API returns no cells after it, and the read ends there.
+            AppHost.WriteBook(SheetFile("rakuma-sheet"), "出品", Rakuma("キー", "商品名", 0), Rakuma("k1", "商品A", 2), Rakuma("k2", "商品B", 1), Rakuma("k1", "商品C", 3), new object[] { "k2" });
             using (var app = new AppHost())
             {
                 app.Set("textBox85", "https://docs.google.com/spreadsheets/d/rakuma-sheet/edit");
