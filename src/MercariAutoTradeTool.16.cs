@@ -323,6 +323,7 @@ namespace AllInOneAutoMationTool
             dataGridView10.Rows.Clear();
             if (File.Exists(textBox85.Text))
             {
+                rakumaNameList = new List<string>();
                 ArrayList data = ExcelRead(textBox85.Text, 1, 2, 2, 28);
                 foreach (ArrayList al in data)
                 {
@@ -371,8 +372,8 @@ namespace AllInOneAutoMationTool
                 IList<IList<Object>> values = response.Values;
 
                 ArrayList data = new ArrayList();
-                // rakumaNameList is reset only on the sheet path. The workbook path keeps what an
-                // earlier load left in it.
+                // rakumaNameList is reset on both paths, so no name from an earlier load is
+                // deleted again.
                 rakumaNameList = new List<string>();
                 if (values != null && values.Count > 0)
                 {
@@ -490,8 +491,7 @@ namespace AllInOneAutoMationTool
             for (int i = 0; i < dataGridView10.Rows.Count; i++)
             {
                 DataGridViewRow dgvr = dataGridView10.Rows[i];
-                // rakumaNameList is appended to here. On the workbook path, names from earlier calls
-                // therefore remain in the list.
+                // rakumaNameList is appended to here, after the load reset it.
                 if (dgvr.Cells[24].Value == null || dgvr.Cells[24].Value.ToString() == "" || dgvr.Cells[24].Value.ToString() == "0" || int.Parse(dgvr.Cells[24].Value.ToString()) <= 0)
                 {
                     rakumaNameList.Add(dgvr.Cells[0].Value.ToString());

@@ -88,6 +88,16 @@ namespace AllInOneAutoMationTool.Tests
 
                 app.Click("button92");
                 Assert.Empty(Column(app, "dataGridView10", 0));
+
+                // A workbook load deletes its own out-of-stock listings, none named by the load above.
+                AppHost.ResetMarket();
+                var book = Path.Combine(AppHost.Dir, "rakuma-book.xlsx");
+                WriteBook(book, "ラクマ", Listing("A", "スニーカー 25cm", 0), Listing("A", "ニット 帽子", 1));
+                app.Set("textBox85", book);
+                app.Click("button94");
+                names = Items().Select(i => (string)i["name"]).ToList();
+                Assert.DoesNotContain("スニーカー 25cm", names);
+                Assert.Contains("ヘアオイル 100ml", names);
             }
         }
 
