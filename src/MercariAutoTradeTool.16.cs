@@ -32,7 +32,9 @@ namespace AllInOneAutoMationTool
             // Applies process-wide. It lets the WebClient image downloads below negotiate TLS 1.0
             // through 1.2.
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
-            // Repeats until the navigation call returns without throwing. There is no retry limit.
+            // Repeats until the navigation call returns without throwing. After 51 failures, 1
+            // second apart, it gives up and returns false.
+            int navErrCnt = 0;
             while (true)
             {
                 try
@@ -44,16 +46,25 @@ namespace AllInOneAutoMationTool
                 }
                 catch (Exception ex)
                 {
+                    navErrCnt++;
+                    Thread.Sleep(1000);
+                    if (navErrCnt > 50)
+                    {
+                        return false;
+                    }
                     continue;
                 }
             }
-            // Spins with no time limit until the item-info block exists. The scraping below
-            // depends on it.
+            // Waits up to one minute for the item-info block, which the scraping below depends on.
+            // A deleted or missing item never shows it, and the row is left as it is.
+            DateTime oTime = DateTime.Now.AddMinutes(1);
             while (webDriver.FindElements(By.Id("item-info")).Count == 0)
             {
+                if (DateTime.Now >= oTime) return false;
             }
             // Fills cells 4 to 25 of the given row from the item page and saves up to the first 10
-            // photos. Returns false only when one image download fails 21 times in a row.
+            // photos. Returns false when the page or its thumbnails do not appear in time, or when
+            // one image download fails 21 times in a row.
             string goodsCd = itemID;
 
             if (webDriver.FindElements(By.CssSelector("pre[data-testid='description']")).Count > 0)
@@ -141,8 +152,10 @@ namespace AllInOneAutoMationTool
 
 
             //画像取得----------------------
+            oTime = DateTime.Now.AddMinutes(1);
             while (webDriver.FindElements(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']")).Count == 0)
             {
+                if (DateTime.Now >= oTime) return false;
             }
             WebClient wc = new WebClient();
             IWebElement ulTag = webDriver.FindElement(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']"));
