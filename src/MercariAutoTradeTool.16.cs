@@ -204,6 +204,7 @@ namespace AllInOneAutoMationTool
                                 // written for this row stay.
                                 if (errCnt > 20)
                                 {
+                                    wc.Dispose();
                                     return false;
                                 }
                                 continue;
@@ -260,6 +261,7 @@ namespace AllInOneAutoMationTool
                 dgvr.Cells[25].Value = imagePathsList[9];
             }
 
+            wc.Dispose();
             return true;
         }
 
