@@ -352,7 +352,9 @@ namespace AllInOneAutoMationTool
 
         private void button96_Click(object sender, EventArgs e)
         {
-            if (textBox62.Text == "")
+            // Only a positive interval reaches EndTime below, so zero or less is refused like an
+            // empty box.
+            if (textBox62.Text == "" || int.Parse(textBox62.Text) <= 0)
             {
                 MessageBox.Show("処理間隔を設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -381,8 +383,7 @@ namespace AllInOneAutoMationTool
                     // Rows are added every textBox62 minutes for 24 hours from the start, and a
                     // time equal to or after EndTime is left out. For example, 09:00 with 180
                     // minutes gives 09:00, 12:00 … 06:00 the next day, which is 8 rows, and 09:00
-                    // the next day is excluded. Only a positive interval reaches EndTime and ends
-                    // the loop.
+                    // the next day is excluded.
                     if (dt.AddMinutes(int.Parse(textBox62.Text)) >= EndTime) { break; }
                     dt = dt.AddMinutes(int.Parse(textBox62.Text));
                     dataGridView1.Rows.Add(new object[] { dt, "自動再出品", "全て", textBox2.Text, textBox14.Text });

@@ -351,6 +351,9 @@ namespace AllInOneAutoMationTool.Tests
                 app.Set("textBox62", "");
                 app.Click("button96");
                 Assert.Contains("処理間隔を設定してください。", app.Messages);
+                app.Set("textBox62", "0");   // would never reach the end of the 24 hours
+                app.Click("button96");
+                Assert.Equal(2, app.Messages.Count(m => m == "処理間隔を設定してください。"));
                 app.Click("button39");
                 Assert.Contains("処理間隔、開始件数、終了件数および処理件数を設定してください。", app.Messages);
                 Assert.Empty(Schedule8(app));
