@@ -628,6 +628,8 @@ namespace AllInOneAutoMationTool
             using (var response = await httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead))
             using (HttpContent content = response.Content)
             {
+                // An error status throws, so its body is never taken for a version.
+                response.EnsureSuccessStatusCode();
                 return await content.ReadAsStringAsync();
             }
         }
@@ -734,7 +736,9 @@ namespace AllInOneAutoMationTool
                 }
             }
 
-            // The current session is closed so that a later start creates a new driver.
+            // The current session is closed so that a later start creates a new driver. Its driver
+            // may have been killed above, so Close can throw, and the dead session is dropped then
+            // too.
             try
             {
                 if (webDriver != null)
@@ -750,6 +754,7 @@ namespace AllInOneAutoMationTool
             catch (System.Exception ex)
 #pragma warning restore CS0168 // 変数 'ex' は宣言されていますが、使用されていません
             {
+                webDriver = null;
             }
 
             try
@@ -769,12 +774,11 @@ namespace AllInOneAutoMationTool
             }
         }
 
-        private void バージョンToolStripMenuItem_Click(object sender, EventArgs e)
+        private async void バージョンToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // UpdateChromeDriver is not awaited. The status text is set as soon as the first await
-            // yields, before the download and copy finish, and exceptions inside the task are not
-            // reported here.
-            UpdateChromeDriver();
+            // The status text is set only after the download and copy finish. An exception inside
+            // the task is raised here instead, and the text is not set.
+            await UpdateChromeDriver();
 
             toolStripStatusLabel1.Text = "【" + DateTime.Now.ToString() + "】：新しいバージョンのChromeDriverをダウンロードしました。";
         }
