@@ -281,7 +281,7 @@ namespace AllInOneAutoMationTool
                         SelectElement options4 = new SelectElement(anchors[0]);
                         // SelectByText with partialMatch false needs the exact option text. A
                         // value that matches no option throws and abandons the row through the
-                        // catch below.
+                        // catch below, which marks the row yellow.
                         options4.SelectByText(sell.Cells[7].Value.ToString(), false);
                     }
 
@@ -346,6 +346,7 @@ namespace AllInOneAutoMationTool
                 catch (Exception ex)
 #pragma warning restore CS0168 // 変数 'ex' は宣言されていますが、使用されていません
                 {
+                    sell.DefaultCellStyle.BackColor = System.Drawing.Color.Yellow;
                 }
             }
         }
