@@ -835,6 +835,8 @@ namespace AllInOneAutoMationTool
 #pragma warning disable CS0618 // 型またはメンバーが旧型式です
                 webDriver = new ChromeDriver(chromeService, options);
 #pragma warning restore CS0618 // 型またはメンバーが旧型式です
+                // The new browser runs this account's profile, and a later switch compares with it.
+                currentAccount = comboBox28.Text;
             }
 
             try

@@ -96,6 +96,10 @@ namespace AllInOneAutoMationTool.Tests
                 Assert.True(Directory.Exists(p2));
                 Assert.Equal("https://jp.mercari.com/mypage/", BrowserUrl());
                 Assert.EndsWith("アカウント【shop2】がメルカリへ正常にログインしました。", StatusBar(app));
+
+                app.Run(() => app.C<ComboBox>("comboBox28").SelectedIndex = 0);   // back from the shop2 browser button100 opened
+                app.Click("button100");
+                Assert.Equal(3, app.Messages.Count(m => m == "アカウントを変更します。よろしいですか？"));
             }
         }
 
