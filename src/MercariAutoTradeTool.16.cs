@@ -32,7 +32,9 @@ namespace AllInOneAutoMationTool
             // Applies process-wide. It lets the WebClient image downloads below negotiate TLS 1.0
             // through 1.2.
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
-            // Repeats until the navigation call returns without throwing. There is no retry limit.
+            // Repeats until the navigation call returns without throwing. After 51 failures, 1
+            // second apart, it gives up and returns false.
+            int navErrCnt = 0;
             while (true)
             {
                 try
@@ -44,16 +46,25 @@ namespace AllInOneAutoMationTool
                 }
                 catch (Exception ex)
                 {
+                    navErrCnt++;
+                    Thread.Sleep(1000);
+                    if (navErrCnt > 50)
+                    {
+                        return false;
+                    }
                     continue;
                 }
             }
-            // Spins with no time limit until the item-info block exists. The scraping below
-            // depends on it.
+            // Waits up to one minute for the item-info block, which the scraping below depends on.
+            // A deleted or missing item never shows it, and the row is left as it is.
+            DateTime oTime = DateTime.Now.AddMinutes(1);
             while (webDriver.FindElements(By.Id("item-info")).Count == 0)
             {
+                if (DateTime.Now >= oTime) return false;
             }
             // Fills cells 4 to 25 of the given row from the item page and saves up to the first 10
-            // photos. Returns false only when one image download fails 21 times in a row.
+            // photos. Returns false when the page or its thumbnails do not appear in time, or when
+            // one image download fails 21 times in a row.
             string goodsCd = itemID;
 
             if (webDriver.FindElements(By.CssSelector("pre[data-testid='description']")).Count > 0)
@@ -141,8 +152,10 @@ namespace AllInOneAutoMationTool
 
 
             //画像取得----------------------
+            oTime = DateTime.Now.AddMinutes(1);
             while (webDriver.FindElements(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']")).Count == 0)
             {
+                if (DateTime.Now >= oTime) return false;
             }
             WebClient wc = new WebClient();
             IWebElement ulTag = webDriver.FindElement(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']"));
@@ -191,6 +204,7 @@ namespace AllInOneAutoMationTool
                                 // written for this row stay.
                                 if (errCnt > 20)
                                 {
+                                    wc.Dispose();
                                     return false;
                                 }
                                 continue;
@@ -247,6 +261,7 @@ namespace AllInOneAutoMationTool
                 dgvr.Cells[25].Value = imagePathsList[9];
             }
 
+            wc.Dispose();
             return true;
         }
 
@@ -323,6 +338,7 @@ namespace AllInOneAutoMationTool
             dataGridView10.Rows.Clear();
             if (File.Exists(textBox85.Text))
             {
+                rakumaNameList = new List<string>();
                 ArrayList data = ExcelRead(textBox85.Text, 1, 2, 2, 28);
                 foreach (ArrayList al in data)
                 {
@@ -371,16 +387,17 @@ namespace AllInOneAutoMationTool
                 IList<IList<Object>> values = response.Values;
 
                 ArrayList data = new ArrayList();
-                // rakumaNameList is reset only on the sheet path. The workbook path keeps what an
-                // earlier load left in it.
+                // rakumaNameList is reset on both paths, so no name from an earlier load is
+                // deleted again.
                 rakumaNameList = new List<string>();
                 if (values != null && values.Count > 0)
                 {
                     for (int i = 0; i < values.Count; i++)
                     {
                         // Column A is a filter key matched against textBox79. An empty textBox79
-                        // takes every row.
-                        if ((textBox79.Text != "" && values[i][0] != null && values[i][0].ToString() == textBox79.Text) || textBox79.Text == "")
+                        // takes every row. The API leaves out trailing empty cells, so a blank row
+                        // has no cells at all and a missing cell counts as null below.
+                        if ((textBox79.Text != "" && values[i].Count > 0 && values[i][0] != null && values[i][0].ToString() == textBox79.Text) || textBox79.Text == "")
                         {
                             ArrayList rowData = new ArrayList();
                             // Column A is dropped, so sheet column B lands in grid cell 0 and
@@ -390,9 +407,8 @@ namespace AllInOneAutoMationTool
                                 rowData.Add(values[i][j]);
                             }
                             // The first row whose B and C are both null ends the read, whether or
-                            // not it matches the filter. Each row must return at least three cells
-                            // for this test.
-                            if (values[i][1] == null && values[i][2] == null)
+                            // not it matches the filter.
+                            if ((values[i].Count > 1 ? values[i][1] : null) == null && (values[i].Count > 2 ? values[i][2] : null) == null)
                             {
                                 break;
                             }
@@ -401,7 +417,7 @@ namespace AllInOneAutoMationTool
                                 data.Add(rowData);
                             }
                         }
-                        else if (values[i][1] == null && values[i][2] == null)
+                        else if ((values[i].Count > 1 ? values[i][1] : null) == null && (values[i].Count > 2 ? values[i][2] : null) == null)
                         {
                             break;
                         }
@@ -490,8 +506,7 @@ namespace AllInOneAutoMationTool
             for (int i = 0; i < dataGridView10.Rows.Count; i++)
             {
                 DataGridViewRow dgvr = dataGridView10.Rows[i];
-                // rakumaNameList is appended to here. On the workbook path, names from earlier calls
-                // therefore remain in the list.
+                // rakumaNameList is appended to here, after the load reset it.
                 if (dgvr.Cells[24].Value == null || dgvr.Cells[24].Value.ToString() == "" || dgvr.Cells[24].Value.ToString() == "0" || int.Parse(dgvr.Cells[24].Value.ToString()) <= 0)
                 {
                     rakumaNameList.Add(dgvr.Cells[0].Value.ToString());

@@ -281,7 +281,7 @@ namespace AllInOneAutoMationTool
                         SelectElement options4 = new SelectElement(anchors[0]);
                         // SelectByText with partialMatch false needs the exact option text. A
                         // value that matches no option throws and abandons the row through the
-                        // catch below.
+                        // catch below, which marks the row yellow.
                         options4.SelectByText(sell.Cells[7].Value.ToString(), false);
                     }
 
@@ -346,13 +346,16 @@ namespace AllInOneAutoMationTool
                 catch (Exception ex)
 #pragma warning restore CS0168 // 変数 'ex' は宣言されていますが、使用されていません
                 {
+                    sell.DefaultCellStyle.BackColor = System.Drawing.Color.Yellow;
                 }
             }
         }
 
         private void button96_Click(object sender, EventArgs e)
         {
-            if (textBox62.Text == "")
+            // Only a positive interval reaches EndTime below, so zero or less is refused like an
+            // empty box.
+            if (textBox62.Text == "" || int.Parse(textBox62.Text) <= 0)
             {
                 MessageBox.Show("処理間隔を設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -381,8 +384,7 @@ namespace AllInOneAutoMationTool
                     // Rows are added every textBox62 minutes for 24 hours from the start, and a
                     // time equal to or after EndTime is left out. For example, 09:00 with 180
                     // minutes gives 09:00, 12:00 … 06:00 the next day, which is 8 rows, and 09:00
-                    // the next day is excluded. Only a positive interval reaches EndTime and ends
-                    // the loop.
+                    // the next day is excluded.
                     if (dt.AddMinutes(int.Parse(textBox62.Text)) >= EndTime) { break; }
                     dt = dt.AddMinutes(int.Parse(textBox62.Text));
                     dataGridView1.Rows.Add(new object[] { dt, "自動再出品", "全て", textBox2.Text, textBox14.Text });
@@ -627,6 +629,8 @@ namespace AllInOneAutoMationTool
             using (var response = await httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead))
             using (HttpContent content = response.Content)
             {
+                // An error status throws, so its body is never taken for a version.
+                response.EnsureSuccessStatusCode();
                 return await content.ReadAsStringAsync();
             }
         }
@@ -733,7 +737,9 @@ namespace AllInOneAutoMationTool
                 }
             }
 
-            // The current session is closed so that a later start creates a new driver.
+            // The current session is closed so that a later start creates a new driver. Its driver
+            // may have been killed above, so Close can throw, and the dead session is dropped then
+            // too.
             try
             {
                 if (webDriver != null)
@@ -749,6 +755,7 @@ namespace AllInOneAutoMationTool
             catch (System.Exception ex)
 #pragma warning restore CS0168 // 変数 'ex' は宣言されていますが、使用されていません
             {
+                webDriver = null;
             }
 
             try
@@ -768,12 +775,11 @@ namespace AllInOneAutoMationTool
             }
         }
 
-        private void バージョンToolStripMenuItem_Click(object sender, EventArgs e)
+        private async void バージョンToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // UpdateChromeDriver is not awaited. The status text is set as soon as the first await
-            // yields, before the download and copy finish, and exceptions inside the task are not
-            // reported here.
-            UpdateChromeDriver();
+            // The status text is set only after the download and copy finish. An exception inside
+            // the task is raised here instead, and the text is not set.
+            await UpdateChromeDriver();
 
             toolStripStatusLabel1.Text = "【" + DateTime.Now.ToString() + "】：新しいバージョンのChromeDriverをダウンロードしました。";
         }
@@ -829,6 +835,8 @@ namespace AllInOneAutoMationTool
 #pragma warning disable CS0618 // 型またはメンバーが旧型式です
                 webDriver = new ChromeDriver(chromeService, options);
 #pragma warning restore CS0618 // 型またはメンバーが旧型式です
+                // The new browser runs this account's profile, and a later switch compares with it.
+                currentAccount = comboBox28.Text;
             }
 
             try
