@@ -15,6 +15,11 @@ namespace AllInOneAutoMationTool
     {
         private void button82_Click(object sender, EventArgs e)
         {
+            if (textBox56.Text != "" && !int.TryParse(textBox56.Text, out int checkDay))
+            {
+                MessageBox.Show("終了日(日後)を数字で設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if (textBox50.Text.Length == 0)
             {
                 dataGridView12.Rows.Clear();
@@ -147,6 +152,8 @@ namespace AllInOneAutoMationTool
                 }
             }
 
+            // New items go on top in the page's order (newest first), so row 0 stays the newest.
+            int insertAt = 0;
             for (int i = 0; i < lsResult.Count; i++)
             {
                 webDriver.Url = lsResult[i];
@@ -308,8 +315,15 @@ namespace AllInOneAutoMationTool
                     }
 
                 }
+                DateTime oTime = DateTime.Now.AddMinutes(1);
                 while (webDriver.FindElements(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']")).Count == 0)
                 {
+                    if (DateTime.Now >= oTime) break;
+                }
+                // A page that never shows its photos is skipped, like a stopped item.
+                if (webDriver.FindElements(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']")).Count == 0)
+                {
+                    continue;
                 }
                 WebClient wc = new WebClient();
                 IWebElement divVThumbnailScroll = webDriver.FindElement(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']"));
@@ -338,6 +352,7 @@ namespace AllInOneAutoMationTool
                         imgNum += 1;
                     }
                 }
+                wc.Dispose();
                 if (lsImages.Count > 0)
                 {
                     img1 = lsImages[0];
@@ -389,7 +404,7 @@ namespace AllInOneAutoMationTool
                 string shipingDate = dtSDay.ToString("M月dd日") + strDayW + comboBox14.Text;
                 if (textBox50.Text.Length > 0)
                 {
-                    dataGridView12.Rows.Insert(0, true, listingId, title, descp, "", brand, size, state, placeOfOrigin, shiping, shipingMethod, shipingDay, shipingDate, kind, price, price, img1, img2, img3, img4, img5, img6, img7, img8, img9, img10);
+                    dataGridView12.Rows.Insert(insertAt++, true, listingId, title, descp, "", brand, size, state, placeOfOrigin, shiping, shipingMethod, shipingDay, shipingDate, kind, price, price, img1, img2, img3, img4, img5, img6, img7, img8, img9, img10);
                 }
                 else
                 {
@@ -652,9 +667,10 @@ namespace AllInOneAutoMationTool
                 else if (comboBox15.Text == "終了日時")
                 {
                     int sDay = 1;
-                    if (textBox56.Text != "")
+                    if (textBox56.Text != "" && !int.TryParse(textBox56.Text, out sDay))
                     {
-                        sDay = int.Parse(textBox56.Text);
+                        MessageBox.Show("終了日(日後)を数字で設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                     DateTime dtSDay = DateTime.Now.AddDays(sDay);
                     string strDayW = " (" + dtSDay.ToString("ddd") + ")/";

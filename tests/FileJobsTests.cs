@@ -245,6 +245,12 @@ namespace AllInOneAutoMationTool.Tests
                 var day = DateTime.Now.AddDays(3);
                 Assert.Equal(new[] { day.Month + "月" + day.ToString("dd") + "日 (" + day.ToString("ddd") + ")/午後10時から午後11時", "" }, col(12));
                 Assert.Equal(4, app.Messages.Count(m => m == "内容変更が完了しました。"));
+
+                // Days that are not a number: the message, and the end dates stay.
+                app.Set("textBox56", "３日");
+                app.Click("button83");
+                Assert.Contains("終了日(日後)を数字で設定してください。", app.Messages);
+                Assert.Equal(day.Month + "月" + day.ToString("dd") + "日 (" + day.ToString("ddd") + ")/午後10時から午後11時", col(12)[0]);
             }
         }
 

@@ -89,6 +89,21 @@ namespace AllInOneAutoMationTool.Tests
                 Assert.Equal(new[] { "m10000000009", "m10000000001", "m10000000002", "m10000000003", "m10000000004" }, Ids(app));
                 Assert.Equal("宅急便（ヤマト）", Row(app, 0)[10]);
                 Assert.Equal("m10000000009", app.Get(() => app.C<TextBox>("textBox50").Text));
+
+                // Two newer listings keep the page's order on top, and the newest becomes the marker.
+                foreach (var n in new[] { "10", "11" })
+                    ((JArray)seed["mercari"]["items"]).Add(JObject.Parse("{ id: 'm100000000" + n + "', name: '帽子" + n + "', description: '', condition: '未使用に近い'," +
+                        " payer: '送料込み(出品者負担)', method: 'ゆうパケット', area: '静岡県', days: '1~2日で発送', price: 1500, photos: [], status: 'on_sale', created: '2030-01-" + n + "T00:00:00' }"));
+                AppHost.ResetMarket(seed.ToString());
+                app.Click("button82");
+                Assert.Equal(new[] { "m10000000011", "m10000000010", "m10000000009", "m10000000001" }, Ids(app).Take(4).ToArray());
+                Assert.Equal("m10000000011", app.Get(() => app.C<TextBox>("textBox50").Text));
+
+                // Days that are not a number: the message before anything is fetched.
+                app.Set("textBox56", "abc");
+                app.Click("button82");
+                Assert.Contains("終了日(日後)を数字で設定してください。", app.Messages);
+                Assert.Equal(7, Ids(app).Length);
             }
         }
 
