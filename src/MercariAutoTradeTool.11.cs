@@ -305,14 +305,18 @@ namespace AllInOneAutoMationTool
             // One line is written per "media" element: the href of its first link.
             itemCnt = resultLists.FindElements(By.ClassName("media")).Count;
 
-            for (int k = 0; k < itemCnt; k++)
+            try
             {
-                writeFile.Write(resultLists.FindElements(By.ClassName("media"))[k].FindElement(By.TagName("a")).GetAttribute("href"));
-                writeFile.WriteLine();
+                for (int k = 0; k < itemCnt; k++)
+                {
+                    writeFile.Write(resultLists.FindElements(By.ClassName("media"))[k].FindElement(By.TagName("a")).GetAttribute("href"));
+                    writeFile.WriteLine();
+                }
             }
-
-
-            writeFile.Close();
+            finally
+            {
+                writeFile.Close();
+            }
 
             MessageBox.Show("ラクマ価格改定用商品URLリストの取得が完了しました。");
         }
@@ -406,14 +410,18 @@ namespace AllInOneAutoMationTool
 
             itemCnt = resultLists.FindElements(By.ClassName("media")).Count;
 
-            for (int k = 0; k < itemCnt; k++)
+            try
             {
-                writeFile.Write(resultLists.FindElements(By.ClassName("media"))[k].FindElement(By.TagName("a")).GetAttribute("href"));
-                writeFile.WriteLine();
+                for (int k = 0; k < itemCnt; k++)
+                {
+                    writeFile.Write(resultLists.FindElements(By.ClassName("media"))[k].FindElement(By.TagName("a")).GetAttribute("href"));
+                    writeFile.WriteLine();
+                }
             }
-
-
-            writeFile.Close();
+            finally
+            {
+                writeFile.Close();
+            }
 
             MessageBox.Show("ラクマ再出品用商品URLリストの取得が完了しました。");
         }
@@ -504,6 +512,12 @@ namespace AllInOneAutoMationTool
             if (textBox63.Text == "" || textBox62.Text == "" || textBox64.Text == "" || textBox65.Text == "")
             {
                 MessageBox.Show("処理間隔、開始件数、終了件数および処理件数を設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            // A batch size below 1 would never move fromcnt on, and the loop below would not end.
+            if (Int32.Parse(textBox64.Text) < 1)
+            {
+                MessageBox.Show("処理件数は1以上を設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 

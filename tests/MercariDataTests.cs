@@ -373,6 +373,12 @@ namespace AllInOneAutoMationTool.Tests
                 Assert.Equal(new[] { "1～2", "3～4", "5～5" }, rows.Select(r => r[2]).ToArray());
                 Assert.All(rows, r => Assert.Equal(new[] { "自動出品", "60", "10" }, new[] { r[1], r[3], r[4] }));
                 app.Click("button40");
+
+                // A batch size of 0: the message, no rows.
+                app.Set("textBox64", "0");
+                app.Click("button39");
+                Assert.Contains("処理件数は1以上を設定してください。", app.Messages);
+                Assert.Empty(Schedule8(app));
                 app.Set("textBox4", "");
             }
             File.Delete(Schedule);
