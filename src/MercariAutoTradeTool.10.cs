@@ -28,7 +28,7 @@ namespace AllInOneAutoMationTool
 
             //ブラウザのユーザープロファイルを使用
             //使用時にブラウザを立ち上げていると、セッション競合でエラーになるため注意
-            //自分のプロフィールを使用したい場合、フルパスで指定してください。例：C:/Users/プロフィール名/AppData/Local/Google/Chrome/User Data/Default/Default
+            //自分のプロフィールを使用したい場合、フルパスで指定してください。例：C:/Users/プロフィール名/AppData/Local/Google/Chrome/User Data/
             //ドライバーにオプションを設定
             if (webDriver == null)
             {
@@ -36,7 +36,7 @@ namespace AllInOneAutoMationTool
                 //コマンドプロンプト非表示
                 service.HideCommandPromptWindow = true;
                 ChromeOptions options = new ChromeOptions();
-                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     strProfile = textBox7.Text;
@@ -431,7 +431,7 @@ namespace AllInOneAutoMationTool
                 //コマンドプロンプト非表示
                 service.HideCommandPromptWindow = true;
                 ChromeOptions options = new ChromeOptions();
-                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     strProfile = textBox7.Text;
@@ -472,7 +472,7 @@ namespace AllInOneAutoMationTool
                 //コマンドプロンプト非表示
                 service.HideCommandPromptWindow = true;
                 ChromeOptions options = new ChromeOptions();
-                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     strProfile = textBox7.Text;
@@ -513,7 +513,7 @@ namespace AllInOneAutoMationTool
                 //コマンドプロンプト非表示
                 service.HideCommandPromptWindow = true;
                 ChromeOptions options = new ChromeOptions();
-                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     strProfile = textBox7.Text;
@@ -554,7 +554,7 @@ namespace AllInOneAutoMationTool
                 //コマンドプロンプト非表示
                 service.HideCommandPromptWindow = true;
                 ChromeOptions options = new ChromeOptions();
-                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     strProfile = textBox7.Text;
@@ -595,7 +595,7 @@ namespace AllInOneAutoMationTool
                 //コマンドプロンプト非表示
                 service.HideCommandPromptWindow = true;
                 ChromeOptions options = new ChromeOptions();
-                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string strProfile = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     strProfile = textBox7.Text;

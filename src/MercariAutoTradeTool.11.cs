@@ -216,7 +216,7 @@ namespace AllInOneAutoMationTool
 
                 ChromeOptions options = new ChromeOptions();
 
-                string userdata = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string userdata = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
 
                 if (textBox7.Text.Length > 0)
                 {
@@ -333,7 +333,7 @@ namespace AllInOneAutoMationTool
 
                 ChromeOptions options = new ChromeOptions();
 
-                string userdata = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string userdata = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
 
                 if (textBox7.Text.Length > 0)
                 {

@@ -620,7 +620,7 @@ namespace AllInOneAutoMationTool
                 var service = ChromeDriverService.CreateDefaultService();
                 service.HideCommandPromptWindow = true;
                 var op = new ChromeOptions();
-                string path = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string path = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     path = textBox7.Text;
@@ -710,7 +710,7 @@ namespace AllInOneAutoMationTool
                 var service = ChromeDriverService.CreateDefaultService();
                 service.HideCommandPromptWindow = true;
                 var op = new ChromeOptions();
-                string path = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string path = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     path = textBox7.Text;

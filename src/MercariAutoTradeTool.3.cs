@@ -38,7 +38,7 @@ namespace AllInOneAutoMationTool
 
                 // The default profile path is built from the Windows user name. A non-empty
                 // textBox7 replaces it completely.
-                string userDataDir = "C:/Users/" + System.Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string userDataDir = "C:/Users/" + System.Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     userDataDir = textBox7.Text;
@@ -208,7 +208,7 @@ namespace AllInOneAutoMationTool
                         ds.HideCommandPromptWindow = true;
                         ChromeOptions myChromeOptions = new ChromeOptions();
 
-                        string userDataDir = "C:/Users/" + System.Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                        string userDataDir = "C:/Users/" + System.Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                         if (textBox7.Text.Length > 0)
                         {
                             userDataDir = textBox7.Text;
@@ -240,7 +240,7 @@ namespace AllInOneAutoMationTool
                 ds.HideCommandPromptWindow = true;
                 ChromeOptions myChromeOptions = new ChromeOptions();
 
-                string userDataDir = "C:/Users/" + System.Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string userDataDir = "C:/Users/" + System.Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     userDataDir = textBox7.Text;
@@ -806,8 +806,7 @@ namespace AllInOneAutoMationTool
             return "";
         }
         /// <summary>
-        /// This default points at the User Data root, not at the Default profile used by the price
-        /// functions.
+        /// This default points at the User Data root, as the price functions' does.
         /// </summary>
         private void button26_Click(object sender, EventArgs e)
         {

@@ -169,7 +169,7 @@ namespace AllInOneAutoMationTool
                 var driverService = ChromeDriverService.CreateDefaultService();
                 driverService.HideCommandPromptWindow = true; //ブラックウィンドウ非表示
                 var options = new OpenQA.Selenium.Chrome.ChromeOptions();
-                string chromeUserData = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string chromeUserData = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
 
                 //User-Dataは固定化
                 if (textBox7.Text.Length > 0)
