@@ -64,7 +64,9 @@ namespace AllInOneAutoMationTool
 
                 // Each ticked row is retried until one pass finishes without an exception; the
                 // catch below resets the page and the loop starts the same row again, and only the
-                // break after the counter update moves on to the next row.
+                // break after the counter update moves on to the next row. After 3 failed
+                // retries the row keeps its error status and the next row follows.
+                int errCnt = 0;
                 while (true)
                 {
                     try
@@ -86,7 +88,7 @@ namespace AllInOneAutoMationTool
                         //変更後金額が存在する場合
                         int KAtoB = int.Parse(row.Cells[7].Value.ToString());
                         // Only a positive new price is typed in. Zero or less sets the status
-                        // text, and the loop carries on to the confirm step.
+                        // text and leaves the row without confirming or submitting it.
                         if (KAtoB > 0)
                         {
 
@@ -108,6 +110,7 @@ namespace AllInOneAutoMationTool
                         else
                         {
                             row.Cells[8].Value= "変更後の金額不正";
+                            break;
                         }
 
                         ////確認画面に進む
@@ -205,6 +208,11 @@ namespace AllInOneAutoMationTool
                         }
                         catch
                         {
+                        }
+                        errCnt++;
+                        if (errCnt > 3)
+                        {
+                            break;
                         }
                     }
                 };
@@ -687,6 +695,7 @@ namespace AllInOneAutoMationTool
                             shotNo++;
                         }
                     }
+                    wc.Dispose();
 
                     if (imgPath.Count > 0) { 画像1 = imgPath[0]; }
                     if (imgPath.Count > 1) { 画像2 = imgPath[1]; }

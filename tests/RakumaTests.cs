@@ -97,6 +97,11 @@ namespace AllInOneAutoMationTool.Tests
             AppHost.ResetMarket();
             using (var app = Start())
             {
+                // An incremental run adds the listings newer than the stop id at the top, in the site's order.
+                app.Set("textBox48", "m10000000003");
+                app.Click("button38");
+                Assert.Equal(new[] { "m10000000001", "m10000000002" }, Column(app, "dataGridView6", 1).Take(2));
+                Assert.Equal("m10000000001", app.Get(() => app.C<TextBox>("textBox48").Text));
                 app.Set("textBox48", "");
                 app.Click("button38");
                 Assert.Equal(new[] { "m10000000001", "m10000000002", "m10000000003", "m10000000004" }, Column(app, "dataGridView6", 1));
@@ -200,6 +205,15 @@ namespace AllInOneAutoMationTool.Tests
                 var items = Items().ToDictionary(i => (string)i["id"]);
                 Assert.Equal(new[] { 2300, 4800, 1200 }, Selling.Take(3).Select(id => (int)items[id]["price"]));
                 Assert.NotEqual("2024-03-03T10:00:00", (string)items[Selling[2]]["updated"]);
+
+                // A new price of 0 is flagged and not posted; a new price that always throws ends as an error.
+                app.Run(() => { grid.Rows.Clear(); grid.Rows.Add(true, Selling[3], "iPhoneケース 手帳型", "", "", "", "800", "0", "", false, "ケース", "0", "0", "0"); });
+                app.Click("button52");
+                Assert.Equal(new[] { "", "800", "0", "変更後の金額不正" }, Cells(app, "dataGridView7", 0, 5, 8));
+                Assert.Equal(800, (int)Item("iPhoneケース 手帳型")["price"]);
+                app.Run(() => grid.Rows[0].Cells[7].Value = "abc");
+                app.Click("button52");
+                Assert.Equal("エラー", Cells(app, "dataGridView7", 0, 8, 8)[0]);
             }
         }
 
@@ -254,6 +268,12 @@ namespace AllInOneAutoMationTool.Tests
                 app.Set("textBox58", file);
                 app.Click("button59");
                 Assert.Equal(new[] { Selling[3] }, Column(app, "dataGridView8", 2));
+
+                // Deleting an id that is not on the site gives up after a minute.
+                app.Run(() => { grid.Rows[0].Cells[0].Value = true; grid.Rows[0].Cells[1].Value = "削除"; grid.Rows[0].Cells[2].Value = "f0000000000000000000000000000000"; });
+                app.Click("button56");
+                Assert.Equal(2, app.Messages.Count(m => m == "ラクマ再出品処理が完了しました。"));
+                Assert.Contains(Selling[3], Items().Select(i => (string)i["id"]));
             }
         }
 
