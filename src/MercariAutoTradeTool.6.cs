@@ -112,6 +112,7 @@ namespace AllInOneAutoMationTool
 					break;
 				}
 			}
+			int newRowIndex = 0;
 			for (int j = 0; j < itemUrls.Count; j++)
 			{
 				webDriver.Url = itemUrls[j];
@@ -370,8 +371,10 @@ namespace AllInOneAutoMationTool
 					// becomes "1200".
 					price = price.Substring(1).Replace(",", "");
 				}
+				DateTime oTime = DateTime.Now.AddMinutes(1);
 				while (webDriver.FindElements(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']")).Count == 0)
 				{
+					if (DateTime.Now >= oTime) break;
 				}
 				WebClient webClient = new WebClient();
 				IWebElement thumbnailContainer = webDriver.FindElement(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']"));
@@ -406,6 +409,7 @@ namespace AllInOneAutoMationTool
 						imageIndex++;
 					}
 				}
+				webClient.Dispose();
 				// Only the first ten images get a column. Any further images are still downloaded.
 				if (imagePaths.Count > 0)
 				{
@@ -447,14 +451,14 @@ namespace AllInOneAutoMationTool
 				{
 					image10 = imagePaths[9];
 				}
-				// An incremental run puts each new listing at the top, while a full run appends.
-				// The last column is the row count before adding plus one, so with 5 rows the new
-				// row gets 6.
+				// An incremental run puts the new listings at the top in the site's order, newest
+				// first, while a full run appends. The last column is the row count before adding
+				// plus one, so with 5 rows the new row gets 6.
 				if (textBox48.Text.Length > 0)
 				{
 					checked
 					{
-						dataGridView6.Rows.Insert(0, true, itemId, itemName, description, category1, category2, category3, size, brand, condition, shippingPayer, shippingMethod, shippingRegion, shippingDays, price, image1, image2, image3, image4, image5, image6, image7, image8, image9, image10, dataGridView6.Rows.Count + 1);
+						dataGridView6.Rows.Insert(newRowIndex++, true, itemId, itemName, description, category1, category2, category3, size, brand, condition, shippingPayer, shippingMethod, shippingRegion, shippingDays, price, image1, image2, image3, image4, image5, image6, image7, image8, image9, image10, dataGridView6.Rows.Count + 1);
 					}
 				}
 				else
