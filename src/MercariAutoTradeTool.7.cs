@@ -621,7 +621,7 @@ namespace AllInOneAutoMationTool
                   && dataGridViewRow.Cells[5].Value.ToString() != "") {
                   dataGridViewRow.Cells[7].Value = int.Parse(dataGridViewRow.Cells[5].Value.ToString()) + int.Parse(this.textBox28.Text);
                 }
-                if (int.Parse(dataGridViewRow.Cells[6].Value.ToString()) <= 300) {
+                if (dataGridViewRow.Cells[7].Value.ToString() != "" && int.Parse(dataGridViewRow.Cells[7].Value.ToString()) <= 300) {
                   dataGridViewRow.Cells[8].Value = "変更後の金額不正";
                 }
             }
@@ -641,9 +641,9 @@ namespace AllInOneAutoMationTool
             int end = dataGridView7.Rows.Count;
 
             // Row numbers are 1-based and the end is inclusive. With 10 rows, start 3 and end 5
-            // tick rows 3–5. A value at or above the row count falls back to the first or last
-            // row. Start must be at least 1.
-            if (int.Parse(this.textBox27.Text) < dataGridView7.Rows.Count)
+            // tick rows 3–5. A start above the row count falls back to the first row, and an end
+            // at or above it to the last row. Start must be at least 1.
+            if (int.Parse(this.textBox27.Text) <= dataGridView7.Rows.Count)
             {
                 start = int.Parse(this.textBox27.Text);
             }
@@ -664,7 +664,7 @@ namespace AllInOneAutoMationTool
             int start = 1;
             int end = dataGridView7.Rows.Count;
 
-            if (int.Parse(this.textBox27.Text) < dataGridView7.Rows.Count)
+            if (int.Parse(this.textBox27.Text) <= dataGridView7.Rows.Count)
             {
                 start = int.Parse(this.textBox27.Text);
             }
@@ -735,7 +735,7 @@ namespace AllInOneAutoMationTool
                 }
                 // The default ANSI code page is used here and in the reader, so names round-trip
                 // only on a machine with the same system code page.
-                StreamWriter sw = new StreamWriter(textBox30.Text, false, System.Text.Encoding.Default);
+                using (StreamWriter sw = new StreamWriter(textBox30.Text, false, System.Text.Encoding.Default))
                 for (int i = 0; i < dv.RowCount; i++)
                 {
                     sw.Write(dv[1, i].Value?.ToString() + ",");
@@ -756,7 +756,6 @@ namespace AllInOneAutoMationTool
                     sw.Write(dv[13, i].Value);
                     sw.WriteLine();
                 }
-                sw.Close();
 
                 System.Windows.Forms.MessageBox.Show("CSV出力が完了しました。");
             }

@@ -172,6 +172,13 @@ namespace AllInOneAutoMationTool.Tests
                     Assert.Equal(expected[mode], app.Get(() => Enumerable.Range(0, 3).Select(r => Cell(g, r, 7)).ToArray()));
                 }
                 Assert.Equal(new[] { "OK", "OK", "変更後の金額不正" }, app.Get(() => Enumerable.Range(0, 3).Select(r => Cell(g, r, 8)).ToArray()));
+                // The flag follows the new price: 300 raised to 400 passes, 350 lowered to 250 is flagged.
+                Fill(app, "dataGridView7", Price(true, "m4", "D", "", "300"), Price(false, "m5", "E", "", "350"));
+                app.Run(() => app.C<ComboBox>("comboBox6").SelectedIndex = 1);
+                app.Click("button45");
+                app.Run(() => { g.Rows[0].Cells[0].Value = false; g.Rows[1].Cells[0].Value = true; app.C<ComboBox>("comboBox6").SelectedIndex = 0; });
+                app.Click("button45");
+                Assert.Equal(new[] { "OK", "変更後の金額不正" }, app.Get(() => Enumerable.Range(0, 2).Select(r => Cell(g, r, 8)).ToArray()));
                 Assert.Equal("一括価格変更が完了しました。", app.Messages.Last());
             }
         }
@@ -192,6 +199,9 @@ namespace AllInOneAutoMationTool.Tests
                 Assert.Equal("01000", ticks());
                 app.Set("textBox27", "9"); app.Set("textBox26", "2");   // a start past the rows starts at row 1
                 app.Click("button44");
+                Assert.Equal("11000", ticks());
+                app.Set("textBox27", "5"); app.Set("textBox26", "5");   // a start at the last row unticks only that row
+                app.Click("button43");
                 Assert.Equal("11000", ticks());
 
                 app.Run(() => app.C<CheckBox>("checkBox15").Checked = true);
