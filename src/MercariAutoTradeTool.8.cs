@@ -89,6 +89,11 @@ namespace AllInOneAutoMationTool
                             dataGridView2.Rows[i].Cells[24].Value = false;
                         }
                         int num = int.Parse(sellNo.Replace("下から", ""));
+                        // Clamps N to the row count as above, so "下から50" on 30 rows ticks all 30.
+                        if (num > dataGridView2.Rows.Count)
+                        {
+                            num = dataGridView2.Rows.Count;
+                        }
                         // Walks back from the last row. For example, "下から3" on 10 rows ticks
                         // indices 9, 8 and 7.
                         for (int i = dataGridView2.Rows.Count-1; i >= dataGridView2.Rows.Count-num; i--)
@@ -288,6 +293,10 @@ namespace AllInOneAutoMationTool
                 else if (rowNo.Contains("下から"))
                 {
                     int num = int.Parse(rowNo.Replace("下から", ""));
+                    if (num > dataGridView3.Rows.Count)
+                    {
+                        num = dataGridView3.Rows.Count;
+                    }
                     for (int i = dataGridView3.Rows.Count-1; i >= dataGridView3.Rows.Count-num; i--)
                     {
                         dataGridView3.Rows[i].Cells[0].Value = true;
@@ -299,7 +308,7 @@ namespace AllInOneAutoMationTool
                     string[] rowNos = rowNo.Split('～');
                     int rn1 = 1;
                     int rn2 = dataGridView3.Rows.Count;
-                    if (int.Parse(rowNos[0]) < dataGridView3.Rows.Count)
+                    if (int.Parse(rowNos[0]) <= dataGridView3.Rows.Count)
                     {
                         rn1 = int.Parse(rowNos[0]);
                     }
@@ -703,7 +712,7 @@ namespace AllInOneAutoMationTool
                     rtn = true;
                 }
 
-                if (Environment.TickCount - started_tick > 5) break;
+                if (Environment.TickCount - started_tick > 5000) break;
 
             } while (rtn == false);
 
@@ -714,10 +723,11 @@ namespace AllInOneAutoMationTool
         /// <summary>
         /// Deletes a listing by overwriting its description with "削除" and saving. It then clicks
         /// the listing's delete link on the selling list and accepts the confirm dialog. After any
-        /// exception, the whole sequence restarts from the edit page.
+        /// exception, the whole sequence restarts from the edit page, at most three times.
         /// </summary>
         private void deleteRakumaProduct(string rakumaID)
         {
+            int errCnt = 0;
             for(; ; )
             { 
             
@@ -766,9 +776,11 @@ namespace AllInOneAutoMationTool
                     bool rtn = false;
 
                     // Loops until the browser is on the selling list and a delete link whose href
-                    // contains the ID has been clicked.
+                    // contains the ID has been clicked, or for at most one minute.
+                    DateTime oTime = DateTime.Now.AddMinutes(1);
                     do
                     {
+                        if (DateTime.Now >= oTime) break;
 
                         if (webDriver.Url == "https://fril.jp/sell?is_new=0")
                         {
@@ -807,6 +819,12 @@ namespace AllInOneAutoMationTool
                     {
                         alert.Accept();
                         
+                    }
+                    errCnt++;
+                    // After 3 failed retries it gives up on this listing.
+                    if (errCnt > 3)
+                    {
+                        break;
                     }
                     continue;
                 }

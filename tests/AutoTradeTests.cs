@@ -242,7 +242,7 @@ namespace AllInOneAutoMationTool.Tests
             Sheet();
             var priceCsv = Path.Combine(AppHost.Dir, "auto-price.csv");
             File.WriteAllLines(priceCsv, new[] { "商品ID,商品名,完了数,最終更新日,前回変更後の金額,現在の金額,更新金額１,更新金額２,元の価格に戻す,実行結果,いいね数,コメント数,出品日付,番号",
-                "m10000000301,花柄 ワンピース,,,,2500,,,False,,0,0,,1" });
+                "m10000000301,花柄 ワンピース,,,,2500,,,False,,0,0,,1", "m10000000302,白 スニーカー,,,,2500,,,False,,0,0,,2" });
             var listing = Path.Combine(AppHost.Dir, "auto-sell.xlsx");
             var row = new object[25];
             new object[] { "k", "青い Tシャツ", "青いTシャツです。", "メンズ", "トップス", "Tシャツ/カットソー(半袖/袖なし)", "M", null,
@@ -266,6 +266,10 @@ namespace AllInOneAutoMationTool.Tests
                     Row(app, t.AddSeconds(1), "自動出品", "全て");
                     Row(app, t.AddSeconds(2), "出品中商品から再出品", "上から1");
                     Row(app, t.AddSeconds(3), "自動再出品", "全て");
+                    // A range starting at the last row ticks only that row; a last N above the row count ticks every row.
+                    var rows = app.C<DataGridView>("dataGridView1").Rows;
+                    rows[1].Cells[2].Value = "2～2";
+                    rows[2].Cells[2].Value = "下から3";
                     app.Click("button5");
                 });
                 Assert.True(Running(app, "timer1"));
@@ -274,8 +278,8 @@ namespace AllInOneAutoMationTool.Tests
 
                 Assert.Equal(new[] { "", "価格改定済み", "自動出品完了", "再出品済み", "" }, Statuses(app));
                 Assert.False(Running(app, "timer1"));
-                Assert.Equal(2400, (int)Item("m10000000301")["price"]);
-                Assert.Contains("価格改定済み", File.ReadAllLines(priceCsv, System.Text.Encoding.Default)[1]);
+                Assert.Equal(new[] { 2500, 2400 }, new[] { "m10000000301", "m10000000302" }.Select(id => (int)Item(id)["price"]));
+                Assert.Contains("価格改定済み", File.ReadAllLines(priceCsv, System.Text.Encoding.Default)[2]);
                 // The third row lists m20000000304, the newest listing, which the fourth row relists as …305.
                 var shirt = Named("青い Tシャツ").Single();
                 Assert.Equal("m20000000305", (string)shirt["id"]);
