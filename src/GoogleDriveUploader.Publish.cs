@@ -32,7 +32,7 @@ namespace AllInOneAutoMationTool
                 chromeDriverService.HideCommandPromptWindow = true;
                 var option = new ChromeOptions();
                 //デフォルトのChromeユーザーデータ
-                string UserDataFolder = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string UserDataFolder = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 //Userdata指定がある場合
                 if (textBox7.Text.Length > 0)
                 {
@@ -462,7 +462,7 @@ namespace AllInOneAutoMationTool
                 chromeDriverService.HideCommandPromptWindow = true;
                 var option = new ChromeOptions();
                 //デフォルトのChromeユーザーデータ
-                string UserDataFolder = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string UserDataFolder = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 //Userdata指定がある場合
                 if (textBox7.Text.Length > 0)
                 {

@@ -46,7 +46,7 @@ namespace AllInOneAutoMationTool
 				ChromeOptions chromeOptions = new ChromeOptions();
 				// The Chrome profile folder under the current Windows user is used unless textBox7
 				// names another one.
-				string userDataDir = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+				string userDataDir = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
 				if (textBox7.Text.Length > 0)
 				{
 					userDataDir = textBox7.Text;

@@ -290,7 +290,7 @@ namespace AllInOneAutoMationTool
                 ChromeDriverService chromeDriverService = ChromeDriverService.CreateDefaultService();
                 chromeDriverService.HideCommandPromptWindow = true;
                 ChromeOptions chromeOptions = new ChromeOptions();
-                string userDir = "C:/Users/" + System.Environment.UserName + "/AppData/Local/Google/Chrome/User Data/Default/Default";
+                string userDir = "C:/Users/" + System.Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
                     userDir = textBox7.Text;
