@@ -305,18 +305,16 @@ namespace AllInOneAutoMationTool
             // One line is written per "media" element: the href of its first link.
             itemCnt = resultLists.FindElements(By.ClassName("media")).Count;
 
-            try
+            // The writer is closed even when a lookup throws.
+            using (writeFile)
+            for (int k = 0; k < itemCnt; k++)
             {
-                for (int k = 0; k < itemCnt; k++)
-                {
-                    writeFile.Write(resultLists.FindElements(By.ClassName("media"))[k].FindElement(By.TagName("a")).GetAttribute("href"));
-                    writeFile.WriteLine();
-                }
+                writeFile.Write(resultLists.FindElements(By.ClassName("media"))[k].FindElement(By.TagName("a")).GetAttribute("href"));
+                writeFile.WriteLine();
             }
-            finally
-            {
-                writeFile.Close();
-            }
+
+
+            writeFile.Close();
 
             MessageBox.Show("ラクマ価格改定用商品URLリストの取得が完了しました。");
         }
@@ -410,18 +408,16 @@ namespace AllInOneAutoMationTool
 
             itemCnt = resultLists.FindElements(By.ClassName("media")).Count;
 
-            try
+            // The writer is closed even when a lookup throws.
+            using (writeFile)
+            for (int k = 0; k < itemCnt; k++)
             {
-                for (int k = 0; k < itemCnt; k++)
-                {
-                    writeFile.Write(resultLists.FindElements(By.ClassName("media"))[k].FindElement(By.TagName("a")).GetAttribute("href"));
-                    writeFile.WriteLine();
-                }
+                writeFile.Write(resultLists.FindElements(By.ClassName("media"))[k].FindElement(By.TagName("a")).GetAttribute("href"));
+                writeFile.WriteLine();
             }
-            finally
-            {
-                writeFile.Close();
-            }
+
+
+            writeFile.Close();
 
             MessageBox.Show("ラクマ再出品用商品URLリストの取得が完了しました。");
         }
