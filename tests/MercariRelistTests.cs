@@ -50,7 +50,8 @@ namespace AllInOneAutoMationTool.Tests
                 app.Set("textBox8", "");
                 app.Click("button19");
                 Assert.Contains("出品間隔時間を設定してください。", app.Messages);
-                app.Set("textBox8", "0");
+                // A user's interval between rows: with 0 the next row's page could be opened before the click's form post starts, and that post would replace it.
+                app.Set("textBox8", "2");
                 app.Click("button19");
                 Assert.Contains("変更後金額が未設定の商品があります。", app.Messages);
                 Assert.Equal(System.Drawing.Color.Yellow, app.Get(() => app.C<DataGridView>("dataGridView3").Rows[3].Cells[7].Style.BackColor));
