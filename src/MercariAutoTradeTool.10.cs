@@ -15,7 +15,7 @@ namespace AllInOneAutoMationTool
     {
         private void button82_Click(object sender, EventArgs e)
         {
-            if (textBox56.Text != "" && !int.TryParse(textBox56.Text, out int checkDay))
+            if (textBox56.Text != "" && !int.TryParse(textBox56.Text, out _))
             {
                 MessageBox.Show("終了日(日後)を数字で設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

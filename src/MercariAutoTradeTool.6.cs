@@ -376,6 +376,11 @@ namespace AllInOneAutoMationTool
 				{
 					if (DateTime.Now >= oTime) break;
 				}
+				// A page that never shows its photos is skipped.
+				if (webDriver.FindElements(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']")).Count == 0)
+				{
+					continue;
+				}
 				WebClient webClient = new WebClient();
 				IWebElement thumbnailContainer = webDriver.FindElement(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']"));
 				ReadOnlyCollection<IWebElement> thumbnails = thumbnailContainer.FindElements(By.TagName("mer-item-thumbnail"));
