@@ -671,6 +671,8 @@ namespace AllInOneAutoMationTool
                     // Every img with a non-empty src is downloaded into img\<item id>\1.jpg, 2.jpg
                     // and so on. The number advances only for downloaded images, and files from an
                     // earlier run are overwritten.
+                    // The client is disposed even when a download throws.
+                    using (wc)
                     foreach (IWebElement web in listItems)
                     {
                         string url = "";
@@ -695,7 +697,6 @@ namespace AllInOneAutoMationTool
                             shotNo++;
                         }
                     }
-                    wc.Dispose();
 
                     if (imgPath.Count > 0) { 画像1 = imgPath[0]; }
                     if (imgPath.Count > 1) { 画像2 = imgPath[1]; }

@@ -330,6 +330,8 @@ namespace AllInOneAutoMationTool
                 ReadOnlyCollection<IWebElement> liThumbnails = divVThumbnailScroll.FindElements(By.TagName("mer-item-thumbnail"));
                 int imgNum = 1;
                 List<string> lsImages = new List<string>();
+                // The client is disposed even when a download throws.
+                using (wc)
                 foreach (IWebElement liThumbnail in liThumbnails)
                 {
                     string imgUrl = "";
@@ -352,7 +354,6 @@ namespace AllInOneAutoMationTool
                         imgNum += 1;
                     }
                 }
-                wc.Dispose();
                 if (lsImages.Count > 0)
                 {
                     img1 = lsImages[0];

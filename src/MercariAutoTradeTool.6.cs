@@ -386,6 +386,8 @@ namespace AllInOneAutoMationTool
 				ReadOnlyCollection<IWebElement> thumbnails = thumbnailContainer.FindElements(By.TagName("mer-item-thumbnail"));
 				int imageIndex = 1;
 				List<string> imagePaths = new List<string>();
+				// The client is disposed even when a download throws.
+				using (webClient)
 				foreach (IWebElement thumbnail in thumbnails)
 				{
 					string src = "";
@@ -414,7 +416,6 @@ namespace AllInOneAutoMationTool
 						imageIndex++;
 					}
 				}
-				webClient.Dispose();
 				// Only the first ten images get a column. Any further images are still downloaded.
 				if (imagePaths.Count > 0)
 				{
