@@ -162,6 +162,8 @@ namespace AllInOneAutoMationTool
             ReadOnlyCollection<IWebElement> aTags = ulTag.FindElements(By.TagName("mer-item-thumbnail"));
             int imgCount = 1;
             List<string> imagePathsList = new List<string>();
+            // The client is disposed on every exit of the loop.
+            using (wc)
             foreach (IWebElement aTag in aTags)
             {
                 string imgMainUrl = "";
@@ -204,7 +206,6 @@ namespace AllInOneAutoMationTool
                                 // written for this row stay.
                                 if (errCnt > 20)
                                 {
-                                    wc.Dispose();
                                     return false;
                                 }
                                 continue;
@@ -261,7 +262,6 @@ namespace AllInOneAutoMationTool
                 dgvr.Cells[25].Value = imagePathsList[9];
             }
 
-            wc.Dispose();
             return true;
         }
 
