@@ -378,7 +378,7 @@ namespace AllInOneAutoMationTool
         /// </summary>
         private void changePriceCheck()
         {
-            bool nagousa;
+            bool retryNeeded;
             int errCnt = 0;
 
             do
@@ -445,7 +445,7 @@ namespace AllInOneAutoMationTool
 
                 // The whole pass repeats while any checked row with the restore flag has a result
                 // other than the restored text, at most 51 times.
-                nagousa = false;
+                retryNeeded = false;
 
                 for (int i = 0; i < dataGridView3.Rows.Count; i++)
                 {
@@ -459,7 +459,7 @@ namespace AllInOneAutoMationTool
                     {
                         if (r.Cells[10].Value.ToString() != "元の価格に戻す済み")
                         {
-                            nagousa = true;
+                            retryNeeded = true;
                         }
                     }
 
@@ -470,7 +470,7 @@ namespace AllInOneAutoMationTool
                 {
                     break;
                 }
-            } while (nagousa);
+            } while (retryNeeded);
         }
 
         /// <summary>
