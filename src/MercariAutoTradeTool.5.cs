@@ -192,8 +192,8 @@ namespace AllInOneAutoMationTool
                         if (webDriver.FindElements(By.Name("itemCondition")).Count > 0
                             && dgvr.Cells[10].Value != null && dgvr.Cells[10].Value.ToString().Length > 0)
                         {
-                            var row6_1 = webDriver.FindElements(By.Name("itemCondition"));
-                            var select6 = new SelectElement(row6_1[1]);
+                            var itemConditions = webDriver.FindElements(By.Name("itemCondition"));
+                            var select6 = new SelectElement(itemConditions[1]);
                             select6.SelectByText(dgvr.Cells[10].Value.ToString());
                         }
 
@@ -351,8 +351,8 @@ namespace AllInOneAutoMationTool
 
                             for (var i2 = 0; i2 < webDriver.FindElements(By.TagName("mer-list-item")).Count; i2++)
                             {
-                                var aa = webDriver.FindElements(By.TagName("mer-list-item"))[i2].GetAttribute("data-item-id");
-                                if (aa == dgvr.Cells[2].Value.ToString())
+                                var itemId = webDriver.FindElements(By.TagName("mer-list-item"))[i2].GetAttribute("data-item-id");
+                                if (itemId == dgvr.Cells[2].Value.ToString())
                                 {
                                     if (webDriver.FindElements(By.TagName("mer-list-item"))[i2].FindElements(By.ClassName("mypage-relisting-button")).Count > 0)
                                     {
