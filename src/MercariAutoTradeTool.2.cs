@@ -275,10 +275,10 @@ namespace AllInOneAutoMationTool
                     if (r.Cells[1].Value != null && webDriver.FindElements(By.Name("description")).Count > 0
                         && r.Cells[1].Value.ToString().Length > 0)
                     {
-                        string strString = r.Cells[1].Value.ToString();
+                        string description = r.Cells[1].Value.ToString();
                         // Every CR becomes LF, so "a\r\nb" is sent as "a\n\nb".
-                        strString = strString.Replace("\r", "\n");
-                        webDriver.FindElement(By.Name("description")).SendKeys(strString);
+                        description = description.Replace("\r", "\n");
+                        webDriver.FindElement(By.Name("description")).SendKeys(description);
                     }
                     // The categories are set in order 1, 2, 3 because each later select is only
                     // touched if it exists at that moment. SelectByText with false needs an exact
