@@ -265,8 +265,8 @@ namespace AllInOneAutoMationTool
                 // first one.
                 if (!isFirstData)
                 {
-                    int commentSpanSec = int.Parse(textBox8.Text);
-                    System.Threading.Thread.Sleep(1000 * commentSpanSec);
+                    int intervalSec = int.Parse(textBox8.Text);
+                    System.Threading.Thread.Sleep(1000 * intervalSec);
                 }
 
                 isFirstData = false;
