@@ -282,11 +282,11 @@ namespace AllInOneAutoMationTool
                         {
                             try
                             {
-                                var _item = divArea.FindElement(OpenQA.Selenium.By.TagName("button"));
-                                string sScript = string.Format("window.scrollBy(0, {0})", _item.Location.Y);
+                                var loadMoreButton = divArea.FindElement(OpenQA.Selenium.By.TagName("button"));
+                                string sScript = string.Format("window.scrollBy(0, {0})", loadMoreButton.Location.Y);
                                 OpenQA.Selenium.IJavaScriptExecutor js = (OpenQA.Selenium.IJavaScriptExecutor)webDriver;
                                 js.ExecuteScript(sScript);
-                                _item.SendKeys(OpenQA.Selenium.Keys.Enter);
+                                loadMoreButton.SendKeys(OpenQA.Selenium.Keys.Enter);
                             }
                             catch
                             {
