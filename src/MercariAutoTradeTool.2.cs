@@ -488,8 +488,7 @@ namespace AllInOneAutoMationTool
             int i = 0;
             while (i <= limit)
             {
-                bool _Flag = listerRows[i].Text.ToLower().Contains(brand.ToLower());
-                if (!_Flag)
+                if (!listerRows[i].Text.ToLower().Contains(brand.ToLower()))
                 {
                     i = checked(i + 1);
                     continue;
