@@ -484,13 +484,13 @@ namespace AllInOneAutoMationTool
         public void clickListInBrand(string brand)
         {
             ReadOnlyCollection<IWebElement> listerRows = webDriver.FindElements(By.ClassName("merActionRow"));
-            int limit = checked(listerRows.Count - 1);
+            int limit = listerRows.Count - 1;
             int i = 0;
             while (i <= limit)
             {
                 if (!listerRows[i].Text.ToLower().Contains(brand.ToLower()))
                 {
-                    i = checked(i + 1);
+                    i++;
                     continue;
                 }
 
