@@ -64,7 +64,7 @@ namespace AllInOneAutoMationTool
                     int transferInterval = int.Parse(textBox1.Text);
                     Random rnd = new Random();
                     int rndInterval = rnd.Next(1, int.Parse(textBox37.Text));
-                    System.Threading.Thread.Sleep((1000 * (transferInterval +rndInterval)));
+                    System.Threading.Thread.Sleep(1000 * (transferInterval + rndInterval));
                 }
                 firstFlg = false;
                 #endregion
@@ -342,7 +342,7 @@ namespace AllInOneAutoMationTool
                     {
                         IWebElement element = webDriver.FindElement(By.CssSelector("button[data-testid='list-item-button']"));
                         element.FindElement(By.TagName("button")).SendKeys(Keys.Enter);
-                        System.Threading.Thread.Sleep((1000 * (2)));
+                        System.Threading.Thread.Sleep(2000);
                     }
                     #endregion
                     // nameList is reduced to just this row's title before deleteDuplicateItem
@@ -638,7 +638,7 @@ namespace AllInOneAutoMationTool
                 webDriver.Url = "https://jp.mercari.com/item/" + r.Cells[1].Value.ToString();
                 // A fixed one-second wait follows each navigation. A slower page reads as having
                 // no breadcrumb, and the row is kept.
-                System.Threading.Thread.Sleep((1000 * (1)));
+                System.Threading.Thread.Sleep(1000);
                 if (webDriver.FindElements(By.XPath("/html/body/div[1]/nav/ol/li[3]/a/span")).Count > 0)
                 {
                     if (webDriver.FindElement(By.XPath("/html/body/div[1]/nav/ol/li[3]/a/span")).Text != "出品した商品 - 出品中")
@@ -727,7 +727,7 @@ namespace AllInOneAutoMationTool
                 DataGridViewRow r = dataGridView3.Rows[i];
 
                 webDriver.Url = "https://jp.mercari.com/item/" + r.Cells[1].Value.ToString();
-                System.Threading.Thread.Sleep((1000 * (1)));
+                System.Threading.Thread.Sleep(1000);
                 if (webDriver.FindElements(By.CssSelector("span[class='item-price bold']")).Count > 0)
                 {
                     string tempPriceStr = webDriver.FindElement(By.CssSelector("span[class='item-price bold']")).Text;
