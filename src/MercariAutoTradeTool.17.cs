@@ -824,7 +824,7 @@ namespace AllInOneAutoMationTool
                 {
                     // The Chrome profile folder comes from the account list entry for the selected
                     // account.
-                    profilePath = getProfilePathFormList(comboBox28.Text);
+                    profilePath = getProfilePathFromList(comboBox28.Text);
                 }
 
                 options.AddArgument("user-data-dir=" + profilePath);

@@ -793,7 +793,7 @@ namespace AllInOneAutoMationTool
         /// accountList entries are "name,path". The first entry with a matching name wins. Returns
         /// "" when none matches, and an entry without a comma throws.
         /// </summary>
-        private String getProfilePathFormList(String accountName)
+        private String getProfilePathFromList(String accountName)
         {
             for (int i = 0; i < accountList.Count; i++)
             {
@@ -821,7 +821,7 @@ namespace AllInOneAutoMationTool
                 string userDataDir = "C:/Users/" + System.Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (this.comboBox28.Text.Length > 0)
                 {
-                    userDataDir = getProfilePathFormList(this.comboBox28.Text);
+                    userDataDir = getProfilePathFromList(this.comboBox28.Text);
                 }
 
                 myChromeOptions.AddArgument("user-data-dir=" + userDataDir);
