@@ -78,8 +78,8 @@ namespace AllInOneAutoMationTool
                 return;
 
             //Excel接続
-            var XSetting = new ClosedXML.Excel.XLWorkbook(textBox16.Text);
-            var XSh = XSetting.Worksheet(1);
+            var workbook = new ClosedXML.Excel.XLWorkbook(textBox16.Text);
+            var XSh = workbook.Worksheet(1);
 
             //最終行取得
             int Lastr = 0;
@@ -134,7 +134,7 @@ namespace AllInOneAutoMationTool
             }
 
             //Excel切断
-            XSetting.Dispose();
+            workbook.Dispose();
 
 
             if(dataGridView5.Rows.Count > 0)
