@@ -535,15 +535,15 @@ namespace AllInOneAutoMationTool
 
             // CSVファイルを読み込み
             StreamReader cReader = new StreamReader(textBox9.Text, Encoding.Default);
-            bool boolColum = true;
+            bool isHeaderLine = true;
             // The reader is closed even when a line fails to parse.
             using (cReader)
             while (!cReader.EndOfStream)
             {
-                if (boolColum)
+                if (isHeaderLine)
                 {
                     cReader.ReadLine();
-                    boolColum = false;
+                    isHeaderLine = false;
                     continue;
                 }
                 string stBuffer = cReader.ReadLine();
