@@ -59,7 +59,7 @@ namespace AllInOneAutoMationTool
 
 
             List<string> list = new List<string>();
-            List<string> list_ato = new List<string>();
+            List<string> status_list = new List<string>();
             // The text in comboBox26 picks the mode. Any text other than the two deletion modes
             // goes to the in-progress trades page.
             if (comboBox26.Text == "出品中商品の削除")
@@ -231,9 +231,9 @@ namespace AllInOneAutoMationTool
                         {
                             string url_mercari = item_elm.FindElement(By.TagName("a")).GetAttribute("href");
                             list.Add(url_mercari);
-                            // list_ato is kept index-aligned with list. The bulk-send row later
-                            // reads list_ato[i] for list[i].
-                            list_ato.Add(status);
+                            // status_list is kept index-aligned with list. The bulk-send row later
+                            // reads status_list[i] for list[i].
+                            status_list.Add(status);
                         }
                     }
                     if(comboBox26.Text == "一括送信" || comboBox26.Text == "一括発送処理" || comboBox26.Text == "発送先リスト" || comboBox26.Text == "らくらくメルカリ便処理")
@@ -242,7 +242,7 @@ namespace AllInOneAutoMationTool
                         {
                             string url_mercari = item_elm.FindElement(By.TagName("a")).GetAttribute("href");
                             list.Add(url_mercari);
-                            list_ato.Add(status);
+                            status_list.Add(status);
                         }
                     }
                 }
@@ -356,7 +356,7 @@ namespace AllInOneAutoMationTool
                         comboBox26.Text,
                         url_mercari,
                         description,
-                        list_ato[i],
+                        status_list[i],
                         purchase_date,
                         seikyu_name
                     });
