@@ -254,7 +254,7 @@ namespace AllInOneAutoMationTool
 
                 string url_mercari = "";
                 string description = "";
-                string kanriNo = "";
+                string shipping_method = "";
                 string purchase_date = "";
                 string seikyu_name = "";
                 // The id is taken from the URL after navigation, not from list[i]. A URL ending in
@@ -372,7 +372,7 @@ namespace AllInOneAutoMationTool
                         {
                             if (webDriver.FindElements(By.CssSelector("span[slot='body']"))[j].Text == "配送の方法")
                             {
-                                kanriNo = webDriver.FindElements(By.CssSelector("span[slot='title']"))[j].Text;
+                                shipping_method = webDriver.FindElements(By.CssSelector("span[slot='title']"))[j].Text;
                                 break;
                             }
                         }
@@ -383,7 +383,7 @@ namespace AllInOneAutoMationTool
                             url_mercari,
                             description,
                             purchase_date,
-                            kanriNo,
+                            shipping_method,
                             seikyu_name
                         });
                     }
@@ -423,7 +423,7 @@ namespace AllInOneAutoMationTool
                         {
                             if (webDriver.FindElements(By.CssSelector("span[slot='body']"))[j].Text == "配送の方法")
                             {
-                                kanriNo = webDriver.FindElements(By.CssSelector("span[slot='title']"))[j].Text;
+                                shipping_method = webDriver.FindElements(By.CssSelector("span[slot='title']"))[j].Text;
                                 break;
                             }
                         }
@@ -434,7 +434,7 @@ namespace AllInOneAutoMationTool
                             url_mercari,
                             description,
                             purchase_date,
-                            kanriNo,
+                            shipping_method,
                             seikyu_name
                         });
                     }
