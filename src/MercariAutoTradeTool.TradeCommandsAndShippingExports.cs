@@ -68,7 +68,7 @@ namespace AllInOneAutoMationTool
                 var currentRow = this.dataGridView9.Rows[i];
                 // Every row needs non-null values in columns 0, 1 and 2. Column 0 must read "True"
                 // or "False" for bool.Parse.
-                var excuteCommand = currentRow.Cells[1].Value.ToString();
+                var executeCommand = currentRow.Cells[1].Value.ToString();
                 bool isChecked = bool.Parse(currentRow.Cells[0].Value.ToString());
                 if (!isChecked)
                 {
@@ -87,7 +87,7 @@ namespace AllInOneAutoMationTool
                     Thread.Sleep(1000 * interval2);         //秒数待機
                 }
                 firstFlag = false;
-                if (excuteCommand == "一括評価")
+                if (executeCommand == "一括評価")
                 {
                     webDriver.Url = "https://jp.mercari.com/transaction/" + currentRow.Cells[2].Value.ToString(); //取引画面に遷移
                     // The textarea is optional. If it is absent, the post button is still looked
@@ -139,7 +139,7 @@ namespace AllInOneAutoMationTool
                         }
                     }
                 }
-                else if (excuteCommand =="一括送信")
+                else if (executeCommand =="一括送信")
                 {
                     webDriver.Url = "https://jp.mercari.com/transaction/" + currentRow.Cells[2].Value.ToString(); //取引画面に遷移
                     Random r = new Random();
@@ -273,7 +273,7 @@ namespace AllInOneAutoMationTool
                         }
                     }
                 }
-                else if (excuteCommand == "一括発送処理")
+                else if (executeCommand == "一括発送処理")
                 {
                     webDriver.Url = "https://jp.mercari.com/transaction/" + currentRow.Cells[2].Value.ToString(); //取引画面に遷移
                     Random r = new Random();
@@ -289,7 +289,7 @@ namespace AllInOneAutoMationTool
                         webDriver.FindElement(By.CssSelector("button[class='btn-default btn-red']")).SendKeys(Keys.Enter);                                //ボタンをクリック
                     }
                 }
-                else if (excuteCommand == "らくらくメルカリ便処理")
+                else if (executeCommand == "らくらくメルカリ便処理")
                 {
                     webDriver.Url = "https://jp.mercari.com/transaction/" + currentRow.Cells[2].Value.ToString(); //取引画面に遷移
                     for (int l = 0; l < webDriver.FindElements(By.CssSelector("a[class='btn-default btn-red")).Count; l++)          //らくらくメルカリ便の配送コードを作成する
@@ -324,7 +324,7 @@ namespace AllInOneAutoMationTool
                     }
 
                 }
-                else if (excuteCommand == "出品中商品の削除")
+                else if (executeCommand == "出品中商品の削除")
                 {
                     webDriver.Url = "https://jp.mercari.com/item/" + currentRow.Cells[2].Value.ToString(); //商品ページに遷移
                     Random r = new Random();
@@ -351,7 +351,7 @@ namespace AllInOneAutoMationTool
                     }
 
                 }
-                else if (excuteCommand == "売却済商品の削除")
+                else if (executeCommand == "売却済商品の削除")
                 {
                     webDriver.Url = "https://jp.mercari.com/transaction/" + currentRow.Cells[2].Value.ToString(); //取引画面に遷移
                     Random r = new Random();
