@@ -122,10 +122,10 @@ namespace AllInOneAutoMationTool
                                     // This includes the FindElements count checks, which now pause
                                     // a second each time nothing matches.
                                     webDriver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(1);     //dummyだとしばらく判定待ち復帰時間に時間がかかる！？p tag must containsでうまくいかなかったから、強制回避
-                                    var ButtonElemet = webDriver.FindElement(By.CssSelector("div[data-testid='dialog-action-button']"));
-                                    if (ButtonElemet.FindElements(By.TagName("button")).Count > 0)
+                                    var buttonElement = webDriver.FindElement(By.CssSelector("div[data-testid='dialog-action-button']"));
+                                    if (buttonElement.FindElements(By.TagName("button")).Count > 0)
                                     {
-                                        ButtonElemet.FindElement(By.TagName("button")).SendKeys(Keys.Enter);                                //ボタンをクリック
+                                        buttonElement.FindElement(By.TagName("button")).SendKeys(Keys.Enter);                                //ボタンをクリック
                                     }
                                 }
                                 catch
@@ -202,10 +202,10 @@ namespace AllInOneAutoMationTool
                                     try
                                     {
                                         webDriver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(1);     //dummyだとしばらく判定待ち復帰時間に時間がかかる！？p tag must containsでうまくいかなかったから、強制回避
-                                        var ButtonElemet = webDriver.FindElement(By.CssSelector("div[data-testid='dialog-action-button']"));
-                                        if (ButtonElemet.FindElements(By.TagName("button")).Count > 0)
+                                        var buttonElement = webDriver.FindElement(By.CssSelector("div[data-testid='dialog-action-button']"));
+                                        if (buttonElement.FindElements(By.TagName("button")).Count > 0)
                                         {
-                                            ButtonElemet.FindElement(By.TagName("button")).SendKeys(Keys.Enter);                                //ボタンをクリック
+                                            buttonElement.FindElement(By.TagName("button")).SendKeys(Keys.Enter);                                //ボタンをクリック
                                             notified = true;
                                         }
                                     }
