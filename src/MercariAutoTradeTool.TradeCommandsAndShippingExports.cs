@@ -269,7 +269,7 @@ namespace AllInOneAutoMationTool
                             // RAW stores the text as typed, without the sheet parsing it as a
                             // formula or number.
                             request.ValueInputOption = SpreadsheetsResource.ValuesResource.UpdateRequest.ValueInputOptionEnum.RAW;                   //スプレットシートオプションを設定
-                            UpdateValuesResponse updateResponse2 = request.Execute();                                                                        //スプレッドシートを更新
+                            UpdateValuesResponse updateResponse = request.Execute();                                                                        //スプレッドシートを更新
                         }
                     }
                 }
