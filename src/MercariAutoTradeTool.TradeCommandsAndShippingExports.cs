@@ -425,7 +425,7 @@ namespace AllInOneAutoMationTool
         /// Appends today's rows to a dated CSV in the working directory. The header is written only
         /// when the file is new. Encoding.Default is the system ANSI code page.
         /// </summary>
-        private void writeToReadSendCsvClickPost()
+        private void writeToReadySendCsvClickPost()
         {
             DataGridView dataGridView = dataGridView4;
 
@@ -583,7 +583,7 @@ namespace AllInOneAutoMationTool
         {
             getReadySendList();
             // The CSV is built from the grid just refreshed, not from any earlier grid contents.
-            writeToReadSendCsvClickPost();                                                          //処理したデータをcsv保存
+            writeToReadySendCsvClickPost();                                                          //処理したデータをcsv保存
             MessageBox.Show("クリックポスト出力が完了しました。");
         }
 
