@@ -432,14 +432,14 @@ namespace AllInOneAutoMationTool
             if (dataGridView.RowCount == 0) return;
 
             var fileName = DateTime.Now.ToString("yyyyMMdd") + "クリックポスト.csv";
-            var flag = true;
+            var writeHeader = true;
             if (File.Exists(fileName))
             {
-                flag = false;
+                writeHeader = false;
             }
             StreamWriter sw = new StreamWriter(fileName, true, Encoding.Default);     // 書き込んだ文字コードは{Encoding.UTF8、.UTF32、.ASCII、.Unicode} アプペンドにtrueを入れると追記モードになるぞ
             var comma = ",";
-            if (flag)
+            if (writeHeader)
             {
                 sw.Write("お届け先郵便番号" + comma);
                 sw.Write("お届け先氏名" + comma);
