@@ -39,20 +39,20 @@ namespace AllInOneAutoMationTool
                     ChromeDriverService chromeDriverService = ChromeDriverService.CreateDefaultService();
                     chromeDriverService.HideCommandPromptWindow = true;
                     ChromeOptions chromeOptions = new ChromeOptions();
-                    string text = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
+                    string userData = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                     if (textBox7.Text.Length > 0)
                     {
-                        text = textBox7.Text;
+                        userData = textBox7.Text;
                     }
                     // Opening an existing profile lets Chrome reuse that profile's logged-in
                     // session. textBox7 overrides the default path.
-                    chromeOptions.AddArgument("user-data-dir=" + text);
+                    chromeOptions.AddArgument("user-data-dir=" + userData);
                     chromeOptions.AddArgument("--no-sandbox");
                     chromeOptions.AddArgument("--start-maximized");
                     webDriver = new ChromeDriver(chromeDriverService, chromeOptions);
                 }
                 List<string> list = new List<string>();
-                List<string> list2 = new List<string>();
+                List<string> statusList = new List<string>();
                 bool loaded = false;
                 DateTime oTime = DateTime.Now.AddMinutes(1);
                 while (!loaded)
@@ -74,29 +74,29 @@ namespace AllInOneAutoMationTool
                         }
                     }
                 }
-                IWebElement webElement = webDriver.FindElement(By.Id("inTransaction"));
+                IWebElement itemList = webDriver.FindElement(By.Id("inTransaction"));
                 // Presses the button in the matching container again and again so more items load.
                 // It stops when the container or its button is gone, or the click throws. The 5
                 // second sleep gives each batch time to render.
                 while (true)
                 {
                     Thread.Sleep(5000);
-                    if (webElement.FindElements(By.CssSelector("div[class='sc-bcb083e9-0 dKceNi']")).Count <= 0)
+                    if (itemList.FindElements(By.CssSelector("div[class='sc-bcb083e9-0 dKceNi']")).Count <= 0)
                     {
                         break;
                     }
-                    IWebElement parent = webElement.FindElement(By.CssSelector("div[class='sc-bcb083e9-0 dKceNi']"));
+                    IWebElement parent = itemList.FindElement(By.CssSelector("div[class='sc-bcb083e9-0 dKceNi']"));
                     if (parent.FindElements(By.TagName("button")).Count <= 0)
                     {
                         break;
                     }
                     try
                     {
-                        IWebElement webElement2 = parent.FindElement(By.TagName("button"));
-                        string script = $"window.scrollBy(0, {webElement2.Location.Y})";
-                        IJavaScriptExecutor obj = (IJavaScriptExecutor)webDriver;
-                        obj.ExecuteScript(script);
-                        webElement2.SendKeys(Keys.Enter);
+                        IWebElement button = parent.FindElement(By.TagName("button"));
+                        string script = $"window.scrollBy(0, {button.Location.Y})";
+                        IJavaScriptExecutor js = (IJavaScriptExecutor)webDriver;
+                        js.ExecuteScript(script);
+                        button.SendKeys(Keys.Enter);
                     }
                     catch
                     {
@@ -104,22 +104,22 @@ namespace AllInOneAutoMationTool
                     }
                 }
                 Thread.Sleep(5000);
-                for (int num = 0, count = webElement.FindElements(By.TagName("mer-list-item")).Count; num < count; num++)
+                for (int i = 0, count = itemList.FindElements(By.TagName("mer-list-item")).Count; i < count; i++)
                 {
-                    IWebElement webElement3 = webElement.FindElements(By.TagName("mer-list-item"))[num];
+                    IWebElement itemElement = itemList.FindElements(By.TagName("mer-list-item"))[i];
                     // The third line of each item's text is its status. Items with fewer than
                     // three lines get an empty status and are skipped.
-                    string[] array = webElement3.Text.Replace("\r\n", "\n").Split(new char[2] { '\n', '\r' });
-                    string text2 = "";
-                    if (array.Length > 2)
+                    string[] lines = itemElement.Text.Replace("\r\n", "\n").Split(new char[2] { '\n', '\r' });
+                    string status = "";
+                    if (lines.Length > 2)
                     {
-                        text2 = array[2];
+                        status = lines[2];
                     }
-                    if (text2.Contains("発送待ち"))
+                    if (status.Contains("発送待ち"))
                     {
-                        string attribute = webElement3.FindElement(By.TagName("a")).GetAttribute("href");
-                        list.Add(attribute);
-                        list2.Add(text2);
+                        string url = itemElement.FindElement(By.TagName("a")).GetAttribute("href");
+                        list.Add(url);
+                        statusList.Add(status);
                     }
                 }
                 for (int i = 0; i < list.Count; i++)
@@ -184,7 +184,7 @@ namespace AllInOneAutoMationTool
                     // Columns: 0 send checkbox, 2 transaction id, 3 list text, 4 status, 5
                     // purchase date, 6 recipient name. Column 7 is filled later with the sheet row
                     // number.
-                    dataGridView9.Rows.Add(true, "一括送信", text3, text4, list2[i], text5, text6);
+                    dataGridView9.Rows.Add(true, "一括送信", text3, text4, statusList[i], text5, text6);
                 }
                 if (textBox74.Text != "" && textBox73.Text != "")
                 {
