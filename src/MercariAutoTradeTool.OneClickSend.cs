@@ -125,14 +125,14 @@ namespace AllInOneAutoMationTool
                 for (int i = 0; i < list.Count; i++)
                 {
                     webDriver.Url = list[i];
-                    string text3 = "";
-                    string text4 = "";
-                    string text5 = "";
-                    string text6 = "";
-                    text3 = webDriver.Url;
+                    string transactionId = "";
+                    string description = "";
+                    string purchaseDate = "";
+                    string sendTo = "";
+                    transactionId = webDriver.Url;
                     // The last path segment is the transaction id, e.g. ".../transaction/m123"
                     // gives "m123". Line 238 rebuilds the URL from it.
-                    text3 = text3.Split(new char[1] { '/' })[text3.Split(new char[1] { '/' }).Length - 1];
+                    transactionId = transactionId.Split(new char[1] { '/' })[transactionId.Split(new char[1] { '/' }).Length - 1];
                     oTime = DateTime.Now.AddMinutes(1);
                     while (webDriver.FindElements(By.Id("transaction-sidebar")).Count == 0)
                     {
@@ -141,50 +141,50 @@ namespace AllInOneAutoMationTool
                             return;
                         }
                     }
-                    IWebElement webElement4 = webDriver.FindElement(By.Id("transaction-sidebar"));
-                    if (webElement4.FindElements(By.TagName("mer-list")).Count > 0)
+                    IWebElement sidebar = webDriver.FindElement(By.Id("transaction-sidebar"));
+                    if (sidebar.FindElements(By.TagName("mer-list")).Count > 0)
                     {
-                        text4 = webElement4.FindElement(By.TagName("mer-list")).Text;
+                        description = sidebar.FindElement(By.TagName("mer-list")).Text;
                     }
                     // Titles and bodies are paired by the same index, so each title must have its
                     // body at that position.
-                    for (int j = 0; j < webElement4.FindElements(By.CssSelector("span[slot='title']")).Count; j++)
+                    for (int j = 0; j < sidebar.FindElements(By.CssSelector("span[slot='title']")).Count; j++)
                     {
-                        if (webElement4.FindElements(By.CssSelector("span[slot='title']"))[j].Text == "購入日時")
+                        if (sidebar.FindElements(By.CssSelector("span[slot='title']"))[j].Text == "購入日時")
                         {
-                            text5 = webElement4.FindElements(By.CssSelector("span[slot='body']"))[j].Text;
-                            text5 = text5.Split(new char[1] { ' ' })[0];
+                            purchaseDate = sidebar.FindElements(By.CssSelector("span[slot='body']"))[j].Text;
+                            purchaseDate = purchaseDate.Split(new char[1] { ' ' })[0];
                             continue;
                         }
-                        if (!(webElement4.FindElements(By.CssSelector("span[slot='title']"))[j].Text == "お届け先"))
+                        if (!(sidebar.FindElements(By.CssSelector("span[slot='title']"))[j].Text == "お届け先"))
                         {
                             continue;
                         }
-                        IWebElement webElement5 = webElement4.FindElements(By.CssSelector("span[slot='body']"))[j];
-                        string[] array2 = webElement5.Text.Replace("\r\n", "\n").Split(new char[2] { '\n', '\r' });
+                        IWebElement body = sidebar.FindElements(By.CssSelector("span[slot='body']"))[j];
+                        string[] addressLines = body.Text.Replace("\r\n", "\n").Split(new char[2] { '\n', '\r' });
                         // The recipient name sits on the third or fourth line of the address. The
                         // fourth wins if both contain " 様". If neither does, the name stays empty.
-                        if (array2.Length > 2)
+                        if (addressLines.Length > 2)
                         {
-                            if (array2[2].Contains(" 様"))
+                            if (addressLines[2].Contains(" 様"))
                             {
-                                text6 = array2[2];
+                                sendTo = addressLines[2];
                             }
                         }
-                        if (array2.Length > 3)
+                        if (addressLines.Length > 3)
                         {
-                            if (array2[3].Contains(" 様"))
+                            if (addressLines[3].Contains(" 様"))
                             {
-                                text6 = array2[3];
+                                sendTo = addressLines[3];
                             }
                         }
                         break;
                     }
-                    text6 = text6.Replace(" 様", "");
+                    sendTo = sendTo.Replace(" 様", "");
                     // Columns: 0 send checkbox, 2 transaction id, 3 list text, 4 status, 5
                     // purchase date, 6 recipient name. Column 7 is filled later with the sheet row
                     // number.
-                    dataGridView9.Rows.Add(true, "一括送信", text3, text4, statusList[i], text5, text6);
+                    dataGridView9.Rows.Add(true, "一括送信", transactionId, description, statusList[i], purchaseDate, sendTo);
                 }
                 if (textBox74.Text != "" && textBox73.Text != "")
                 {
