@@ -191,36 +191,36 @@ namespace AllInOneAutoMationTool
                     UserCredential credential;
                     using (FileStream stream = new FileStream("client_secret.json", FileMode.Open, FileAccess.Read))
                     {
-                        string text7 = AppDomain.CurrentDomain.BaseDirectory;
-                        text7 = Path.Combine(text7, ".credentials/sheets.googleapis.com-dotnet-quickstart.json");
+                        string credPath = AppDomain.CurrentDomain.BaseDirectory;
+                        credPath = Path.Combine(credPath, ".credentials/sheets.googleapis.com-dotnet-quickstart.json");
                         // The OAuth token is cached under .credentials in the app folder. The
                         // first run opens a browser for consent. .Result blocks the UI thread
                         // until that finishes.
-                        credential = GoogleWebAuthorizationBroker.AuthorizeAsync(GoogleClientSecrets.Load(stream).Secrets, Scopes, "user", CancellationToken.None, new FileDataStore(text7, fullPath: true)).Result;
-                        Console.WriteLine("Credentialの保存先: " + text7);
+                        credential = GoogleWebAuthorizationBroker.AuthorizeAsync(GoogleClientSecrets.Load(stream).Secrets, Scopes, "user", CancellationToken.None, new FileDataStore(credPath, fullPath: true)).Result;
+                        Console.WriteLine("Credentialの保存先: " + credPath);
                     }
                     SheetsService service = new SheetsService(new Google.Apis.Services.BaseClientService.Initializer
                     {
                         HttpClientInitializer = credential,
                         ApplicationName = "test"
                     });
-                    string text8 = textBox74.Text;
-                    text8 = text8.Replace("https://docs.google.com/spreadsheets/d/", "");
-                    text8 = text8.Split(new char[1] { '/' })[0];
+                    string spreadsheetId = textBox74.Text;
+                    spreadsheetId = spreadsheetId.Replace("https://docs.google.com/spreadsheets/d/", "");
+                    spreadsheetId = spreadsheetId.Split(new char[1] { '/' })[0];
                     string range = textBox73.Text + "!A2:Y";
-                    Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.GetRequest getRequest = service.Spreadsheets.Values.Get(text8, range);
+                    Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.GetRequest getRequest = service.Spreadsheets.Values.Get(spreadsheetId, range);
                     ValueRange response = getRequest.Execute();
                     IList<IList<object>> values = response.Values;
-                    ArrayList arrayList = new ArrayList();
+                    ArrayList valuesList = new ArrayList();
                     List<int> sheetRows = new List<int>();
                     if (values != null && values.Count > 0)
                     {
                         for (int k = 0; k < values.Count; k++)
                         {
-                            ArrayList arrayList2 = new ArrayList();
+                            ArrayList rowValues = new ArrayList();
                             for (int l = 0; l < values[k].Count; l++)
                             {
-                                arrayList2.Add(values[k][l]);
+                                rowValues.Add(values[k][l]);
                             }
                             // Reading stops at the first empty row, so rows below a gap are
                             // ignored.
@@ -231,17 +231,17 @@ namespace AllInOneAutoMationTool
                             // Rows are kept only when column F (index 5) is non-empty.
                             if (values[k].Count > 5 && values[k][5] != null && values[k][5].ToString() != "")
                             {
-                                arrayList.Add(arrayList2);
+                                valuesList.Add(rowValues);
                                 sheetRows.Add(k + 2);
                             }
                         }
                     }
-                    // num2 is the sheet row number written into column 7 of the grid: the kept
+                    // rowNum is the sheet row number written into column 7 of the grid: the kept
                     // row's own row, as the range starts at A2.
-                    int num2 = 1;
-                    foreach (ArrayList item in arrayList)
+                    int rowNum = 1;
+                    foreach (ArrayList item in valuesList)
                     {
-                        num2 = sheetRows[arrayList.IndexOf(item)];
+                        rowNum = sheetRows[valuesList.IndexOf(item)];
                         for (int m = 0; m <= dataGridView9.Rows.Count - 1; m++)
                         {
                             // Column A of the sheet is matched against the transaction id. Column
@@ -250,20 +250,20 @@ namespace AllInOneAutoMationTool
                             if (item[0].ToString() == dataGridView9.Rows[m].Cells[2].Value.ToString())
                             {
                                 dataGridView9.Rows[m].Cells[4].Value = item.Count > 6 ? item[6] : "";
-                                dataGridView9.Rows[m].Cells[7].Value = num2;
+                                dataGridView9.Rows[m].Cells[7].Value = rowNum;
                                 break;
                             }
                         }
                     }
-                    for (int num3 = dataGridView9.Rows.Count - 1; num3 >= 0; num3--)
+                    for (int i = dataGridView9.Rows.Count - 1; i >= 0; i--)
                     {
                         // Iterating backwards keeps RemoveAt from shifting rows not yet visited.
                         // Only rows whose sheet column G reads 発送連絡待ち survive. Rows with no
                         // matching sheet row still hold the page status 発送待ち, so they are removed
                         // too.
-                        if (dataGridView9.Rows[num3].Cells[4].Value.ToString() != "発送連絡待ち")
+                        if (dataGridView9.Rows[i].Cells[4].Value.ToString() != "発送連絡待ち")
                         {
-                            dataGridView9.Rows.RemoveAt(num3);
+                            dataGridView9.Rows.RemoveAt(i);
                         }
                     }
                 }
