@@ -267,29 +267,29 @@ namespace AllInOneAutoMationTool
                         }
                     }
                 }
-                // flag skips the fixed pause before the first checked row.
-                bool flag = true;
-                for (int num4 = 0; num4 <= dataGridView9.Rows.Count - 1; num4++)
+                // firstFlag skips the fixed pause before the first checked row.
+                bool firstFlag = true;
+                for (int i = 0; i <= dataGridView9.Rows.Count - 1; i++)
                 {
-                    DataGridViewRow dataGridViewRow = dataGridView9.Rows[num4];
+                    DataGridViewRow dataGridViewRow = dataGridView9.Rows[i];
                     // Only rows whose checkbox in column 0 is ticked are processed.
                     if (!bool.Parse(dataGridViewRow.Cells[0].Value.ToString()))
                     {
                         continue;
                     }
-                    if (!flag)
+                    if (!firstFlag)
                     {
-                        int num5 = int.Parse(textBox72.Text);
-                        Thread.Sleep(1000 * num5);
+                        int fixedInterval = int.Parse(textBox72.Text);
+                        Thread.Sleep(1000 * fixedInterval);
                     }
-                    flag = false;
+                    firstFlag = false;
                     webDriver.Url = "https://jp.mercari.com/transaction/" + dataGridViewRow.Cells[2].Value.ToString();
                     Random random = new Random();
                     // Random.Next excludes the upper bound: with textBox71 = 3 and textBox70 = 6
                     // the wait is 3 to 5 seconds. It throws if textBox70 is smaller than
                     // textBox71. Non-numeric text makes int.Parse throw.
-                    int num6 = random.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
-                    Thread.Sleep(1000 * num6);
+                    int interval = random.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
+                    Thread.Sleep(1000 * interval);
                     oTime = DateTime.Now.AddMinutes(1);
                     while (webDriver.FindElements(By.CssSelector("div[data-testid='transaction:chat']")).Count == 0)
                     {
@@ -298,26 +298,26 @@ namespace AllInOneAutoMationTool
                             return;
                         }
                     }
-                    IWebElement parent = webDriver.FindElement(By.CssSelector("div[data-testid='transaction:chat']"));
-                    int num7 = 0;
+                    IWebElement chat = webDriver.FindElement(By.CssSelector("div[data-testid='transaction:chat']"));
+                    int chatFlag = 0;
                     // If any chat text already contains the message from textBox68, it is not sent
                     // again. This keeps a rerun from posting the same message twice to a buyer.
-                    for (int num8 = 0; num8 < parent.FindElements(By.TagName("mer-text")).Count; num8++)
+                    for (int j = 0; j < chat.FindElements(By.TagName("mer-text")).Count; j++)
                     {
-                        IWebElement webElement6 = parent.FindElements(By.TagName("mer-text"))[num8];
-                        string text9 = webElement6.Text;
-                        if (text9.Contains(textBox68.Text))
+                        IWebElement messageElement = chat.FindElements(By.TagName("mer-text"))[j];
+                        string message = messageElement.Text;
+                        if (message.Contains(textBox68.Text))
                         {
-                            num7++;
+                            chatFlag++;
                             break;
                         }
                     }
-                    if (num7 == 0 && parent.FindElements(By.Name("chat")).Count > 0)
+                    if (chatFlag == 0 && chat.FindElements(By.Name("chat")).Count > 0)
                     {
-                        parent.FindElement(By.Name("chat")).SendKeys(textBox68.Text);
-                        if (parent.FindElements(By.CssSelector("div[intent='secondary']")).Count > 0 && parent.FindElement(By.CssSelector("div[intent='secondary']")).FindElements(By.TagName("button")).Count > 0)
+                        chat.FindElement(By.Name("chat")).SendKeys(textBox68.Text);
+                        if (chat.FindElements(By.CssSelector("div[intent='secondary']")).Count > 0 && chat.FindElement(By.CssSelector("div[intent='secondary']")).FindElements(By.TagName("button")).Count > 0)
                         {
-                            parent.FindElement(By.CssSelector("div[intent='secondary']")).FindElement(By.TagName("button")).SendKeys(Keys.Enter);
+                            chat.FindElement(By.CssSelector("div[intent='secondary']")).FindElement(By.TagName("button")).SendKeys(Keys.Enter);
                         }
                     }
                     // Only rows whose status came from the sheet reach the shipping notice. If the
@@ -327,26 +327,26 @@ namespace AllInOneAutoMationTool
                     {
                         continue;
                     }
-                    num6 = random.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
-                    Thread.Sleep(1000 * num6);
+                    interval = random.Next(int.Parse(textBox71.Text), int.Parse(textBox70.Text));
+                    Thread.Sleep(1000 * interval);
                     bool notified = false;
                     //連絡するボタンを押下
-                    for (int num9 = 0; num9 < webDriver.FindElements(By.TagName("div")).Count; num9++)
+                    for (int j = 0; j < webDriver.FindElements(By.TagName("div")).Count; j++)
                     {
-                        IWebElement webElement7 = webDriver.FindElements(By.TagName("div"))[num9];
-                        if (webElement7.Text == "商品の発送をしたので、発送通知をする")
+                        IWebElement divElement = webDriver.FindElements(By.TagName("div"))[j];
+                        if (divElement.Text == "商品の発送をしたので、発送通知をする")
                         {
                             try
                             {
-                                if (webElement7.FindElements(By.TagName("button")).Count > 0)
+                                if (divElement.FindElements(By.TagName("button")).Count > 0)
                                 {
-                                    webElement7.FindElement(By.TagName("button")).SendKeys(Keys.Enter);
+                                    divElement.FindElement(By.TagName("button")).SendKeys(Keys.Enter);
                                 }
                             }
                             catch
                             {
                                 Actions actions = new Actions(webDriver);
-                                actions.Click(webElement7).Build().Perform();
+                                actions.Click(divElement).Build().Perform();
                             }
                             Thread.Sleep(2000);
                             if (webDriver.FindElements(By.CssSelector("div[data-testid='dialog-action-button']")).Count > 0)
@@ -387,23 +387,23 @@ namespace AllInOneAutoMationTool
                             HttpClientInitializer = credential2,
                             ApplicationName = "test"
                         });
-                        string text10 = textBox74.Text;
-                        text10 = text10.Replace("https://docs.google.com/spreadsheets/d/", "");
-                        text10 = text10.Split(new char[1] { '/' })[0];
-                        string text11 = textBox73.Text;
-                        List<IList<object>> values2 = new List<IList<object>>
+                        string spreadsheetId = textBox74.Text;
+                        spreadsheetId = spreadsheetId.Replace("https://docs.google.com/spreadsheets/d/", "");
+                        spreadsheetId = spreadsheetId.Split(new char[1] { '/' })[0];
+                        string sheetName = textBox73.Text;
+                        List<IList<object>> updateValues = new List<IList<object>>
                         {
                             new List<object> { "発送連絡済み" }
                         };
                         ValueRange valueRange = new ValueRange
                         {
-                            Values = values2
+                            Values = updateValues
                         };
-                        int num10 = int.Parse(dataGridViewRow.Cells[7].Value.ToString());
+                        int updateRow = int.Parse(dataGridViewRow.Cells[7].Value.ToString());
                         // Writes 発送連絡済み into column G of the recorded row. On the next run that
                         // row no longer reads 発送連絡待ち and is dropped. RAW stores the text as typed,
                         // without formula or number parsing.
-                        Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.UpdateRequest updateRequest = service2.Spreadsheets.Values.Update(valueRange, text10, text11 + "!G" + num10.ToString());
+                        Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.UpdateRequest updateRequest = service2.Spreadsheets.Values.Update(valueRange, spreadsheetId, sheetName + "!G" + updateRow.ToString());
                         updateRequest.ValueInputOption = Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.UpdateRequest.ValueInputOptionEnum.RAW;
                         Google.Apis.Sheets.v4.Data.UpdateValuesResponse result = updateRequest.Execute();
                     }
