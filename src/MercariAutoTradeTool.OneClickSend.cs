@@ -131,7 +131,7 @@ namespace AllInOneAutoMationTool
                     string sendTo = "";
                     transactionId = webDriver.Url;
                     // The last path segment is the transaction id, e.g. ".../transaction/m123"
-                    // gives "m123". Line 238 rebuilds the URL from it.
+                    // gives "m123". The send loop rebuilds the URL from it.
                     transactionId = transactionId.Split(new char[1] { '/' })[transactionId.Split(new char[1] { '/' }).Length - 1];
                     oTime = DateTime.Now.AddMinutes(1);
                     while (webDriver.FindElements(By.Id("transaction-sidebar")).Count == 0)
@@ -374,7 +374,7 @@ namespace AllInOneAutoMationTool
                     {
                         UserCredential credential2;
                         // Authorizes again for each row, reusing the token cached in the same
-                        // store as line 167.
+                        // store as the sheet read above.
                         using (FileStream stream2 = new FileStream("client_secret.json", FileMode.Open, FileAccess.Read))
                         {
                             string path = "sheets.googleapis.com-dotnet-quickstart.json";
