@@ -85,9 +85,9 @@ namespace AllInOneAutoMationTool
                         {
                             var btn = div.FindElement(OpenQA.Selenium.By.TagName("button"));
                             //指定箇所までスクロールしてクリック
-                            String scry = String.Format("window.scrollBy(0, {0})", btn.Location.Y);
+                            String script = String.Format("window.scrollBy(0, {0})", btn.Location.Y);
                             OpenQA.Selenium.IJavaScriptExecutor jsexec = (OpenQA.Selenium.IJavaScriptExecutor)webDriver;
-                            jsexec.ExecuteScript(scry);
+                            jsexec.ExecuteScript(script);
                             btn.SendKeys(OpenQA.Selenium.Keys.Enter);
                         }
                         catch
@@ -194,23 +194,23 @@ namespace AllInOneAutoMationTool
                 sendTo = sendTo.Replace(" 様", "");
 
                 while (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("div[data-testid='transaction:chat']")).Count == 0) { if (DateTime.Now >= oTime) return; }
-                int value = 0;
+                int chatFlag = 0;
                 for (int j = 0; j < webDriver.FindElement(OpenQA.Selenium.By.CssSelector("div[data-testid='transaction:chat']")).FindElements(OpenQA.Selenium.By.TagName("mer-text")).Count; j++)
                 {
                     var item = webDriver.FindElement(OpenQA.Selenium.By.CssSelector("div[data-testid='transaction:chat']")).FindElements(OpenQA.Selenium.By.TagName("mer-text"))[j];
                     string msg = item.Text;
                     // An item whose chat already contains the rating message is left out. If the
-                    // message box is empty, value stays 0 and every waiting item is listed.
+                    // message box is empty, chatFlag stays 0 and every waiting item is listed.
                     if (textBox69.Text != "")
                     {
                         if (msg.Contains (textBox69.Text))
                         {
-                            value++;
+                            chatFlag++;
                             break;
                         }
                     }
                 }
-                if (value == 0)
+                if (chatFlag == 0)
                 {
                     // Columns are checked flag, label, transaction ID, shipping method, status,
                     // date and recipient. The flag is parsed back as a bool when posting.
@@ -218,26 +218,26 @@ namespace AllInOneAutoMationTool
                 }
             }
 
-            bool sss=true;
+            bool firstFlag=true;
             for (int i = 0; i < dataGridView9.Rows.Count; i++)
             {
-                var ddd = dataGridView9.Rows[i];
-                string sendToName = ddd.Cells[1].Value.ToString();
-                if (bool.Parse(ddd.Cells[0].Value.ToString()) == false) { continue; }
+                var currentRow = dataGridView9.Rows[i];
+                string command = currentRow.Cells[1].Value.ToString();
+                if (bool.Parse(currentRow.Cells[0].Value.ToString()) == false) { continue; }
 
 
                 // The textBox72 delay in seconds applies between posts, not before the first one.
-                if (sss == false)
+                if (firstFlag == false)
                 {
                     int dTime = int.Parse(textBox72.Text);
                     System.Threading.Thread.Sleep(1000 * dTime);
                 }
-                sss = false;
-                webDriver.Url = "https://jp.mercari.com/transaction/" + ddd.Cells[2].Value.ToString();
+                firstFlag = false;
+                webDriver.Url = "https://jp.mercari.com/transaction/" + currentRow.Cells[2].Value.ToString();
                 // A row whose rating field doesn't show within a minute, or whose rating dialog
                 // fails, is unchecked, so its sheet row is not marked below.
                 oTime = DateTime.Now.AddMinutes(1);
-                while (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("mer-textarea[data-testid='transaction:evaluation-textarea']")).Count == 0) { if (DateTime.Now >= oTime) { ddd.Cells[0].Value = false; break; } }
+                while (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("mer-textarea[data-testid='transaction:evaluation-textarea']")).Count == 0) { if (DateTime.Now >= oTime) { currentRow.Cells[0].Value = false; break; } }
                 if (webDriver.FindElements(OpenQA.Selenium.By.CssSelector("mer-textarea[data-testid='transaction:evaluation-textarea']")).Count > 0)
                 {
                     webDriver.FindElement(OpenQA.Selenium.By.CssSelector("mer-textarea[data-testid='transaction:evaluation-textarea']")).SendKeys(textBox69.Text);
@@ -279,7 +279,7 @@ namespace AllInOneAutoMationTool
                             }
                             catch
                             {
-                                ddd.Cells[0].Value = false;
+                                currentRow.Cells[0].Value = false;
                             }
                         }
                         break;
