@@ -323,7 +323,7 @@ namespace AllInOneAutoMationTool
                 spreadsheetId = spreadsheetId.Replace("https://docs.google.com/spreadsheets/d/", "");
                 spreadsheetId = spreadsheetId.Split('/')[0];
 
-                var name1 = textBox73.Text;
+                var sheetName = textBox73.Text;
 
                 // ②範囲を指定
                 var range = textBox73.Text + "!A2:Y";
@@ -334,32 +334,32 @@ namespace AllInOneAutoMationTool
                 var response = request.Execute();
 
                 // ⑤ 値はResponseのValuesに格納されている
-                IList<IList<Object>> avls = response.Values;
-                var ValList = new System.Collections.ArrayList();
+                IList<IList<Object>> values = response.Values;
+                var valuesList = new System.Collections.ArrayList();
                 List<int> sheetRows = new List<int>();
 
-                if (avls != null && avls.Count > 0)
+                if (values != null && values.Count > 0)
                 {
-                    for (int n = 0; n < avls.Count; n++)
+                    for (int n = 0; n < values.Count; n++)
                     {
-                        System.Collections.ArrayList h0 = new System.Collections.ArrayList();
-                        for (int k = 0; k < avls[n].Count; k++)
+                        System.Collections.ArrayList rowValues = new System.Collections.ArrayList();
+                        for (int k = 0; k < values[n].Count; k++)
                         {
-                            h0.Add(avls[n][k]);
+                            rowValues.Add(values[n][k]);
                         }
                         // The first row with no cells ends the scan, and any rows after it are
                         // ignored.
-                        if (avls[n].Count == 0)
+                        if (values[n].Count == 0)
                         {
                             break;
                         }
                         // Only rows with more than five cells and a non-empty sixth cell (column
-                        // F) are kept in ValList, each with its sheet row in sheetRows.
-                        if (avls[n].Count > 5)
+                        // F) are kept in valuesList, each with its sheet row in sheetRows.
+                        if (values[n].Count > 5)
                         {
-                            if (avls[n][5] != null && avls[n][5].ToString() != "")
+                            if (values[n][5] != null && values[n][5].ToString() != "")
                             {
-                                ValList.Add(h0);
+                                valuesList.Add(rowValues);
                                 sheetRows.Add(n + 2);
                             }
                         }
@@ -377,25 +377,25 @@ namespace AllInOneAutoMationTool
                     // targets column G of row k.
                     int k = 1;
                     bool exitFlag = false;
-                    foreach (System.Collections.ArrayList s0 in ValList)
+                    foreach (System.Collections.ArrayList row in valuesList)
                     {
-                        k = sheetRows[ValList.IndexOf(s0)];
-                        if (s0[0].ToString() == dataGridView9.Rows[i].Cells[2].Value.ToString())
+                        k = sheetRows[valuesList.IndexOf(row)];
+                        if (row[0].ToString() == dataGridView9.Rows[i].Cells[2].Value.ToString())
                         {
                             exitFlag = true;
                             break;
                         }
                     }
 
-                    var bodyObj = new Google.Apis.Sheets.v4.Data.ValueRange { Values = newValues };
+                    var valueRange = new Google.Apis.Sheets.v4.Data.ValueRange { Values = newValues };
 
                     if (exitFlag && bool.Parse(dataGridView9.Rows[i].Cells[0].Value.ToString()))
                     {
                         // The status text is written to column G. USER_ENTERED makes the sheet
                         // parse it as if typed.
-                        var params0 = service.Spreadsheets.Values.Update(bodyObj, spreadsheetId, name1 + "!G" + k.ToString());
-                        params0.ValueInputOption = Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.UpdateRequest.ValueInputOptionEnum.USERENTERED;
-                        var response0 = params0.Execute();
+                        var updateRequest = service.Spreadsheets.Values.Update(valueRange, spreadsheetId, sheetName + "!G" + k.ToString());
+                        updateRequest.ValueInputOption = Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.UpdateRequest.ValueInputOptionEnum.USERENTERED;
+                        var updateResponse = updateRequest.Execute();
                     }
                 }
             }
@@ -473,18 +473,18 @@ namespace AllInOneAutoMationTool
             var response = request.Execute();
 
             // ⑤ 値はResponseのValuesに格納されている
-            IList<IList<Object>> avls = response.Values;
-            if (avls != null && avls.Count > 0)
+            IList<IList<Object>> values = response.Values;
+            if (values != null && values.Count > 0)
             {
-                for (int i = 0; i < avls.Count; i++)
+                for (int i = 0; i < values.Count; i++)
                 {
-                    if (avls[i].Count == 0)
+                    if (values[i].Count == 0)
                     {
                         break;
                     }
                     // Column A of each row is a sold item ID. Duplicates are skipped, and reading
                     // stops at the first empty row.
-                    string id = avls[i][0].ToString();
+                    string id = values[i][0].ToString();
                     if (!selledItemIdList.Contains(id))
                     {
                         selledItemIdList.Add(id);
