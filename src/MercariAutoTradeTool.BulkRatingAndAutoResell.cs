@@ -35,14 +35,14 @@ namespace AllInOneAutoMationTool
                 var driverService = OpenQA.Selenium.Chrome.ChromeDriverService.CreateDefaultService();
                 driverService.HideCommandPromptWindow = true;
                 var options = new OpenQA.Selenium.Chrome.ChromeOptions();
-                string pass = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
+                string userData = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
-                    pass = textBox7.Text;
+                    userData = textBox7.Text;
                 }
                 // A user data directory makes Chrome start with that profile and any session
                 // stored in it. textBox7 overrides the default path.
-                options.AddArgument("user-data-dir=" + pass);
+                options.AddArgument("user-data-dir=" + userData);
                 options.AddArgument("--no-sandbox");
                 options.AddArgument("--start-maximized");
                 webDriver = new OpenQA.Selenium.Chrome.ChromeDriver(driverService, options);
@@ -503,12 +503,12 @@ namespace AllInOneAutoMationTool
                 driverService.HideCommandPromptWindow = true;
                 var options = new OpenQA.Selenium.Chrome.ChromeOptions();
 
-                string pass = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
+                string userData = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
-                    pass = textBox7.Text;
+                    userData = textBox7.Text;
                 }
-                options.AddArgument("user-data-dir=" + pass);
+                options.AddArgument("user-data-dir=" + userData);
                 options.AddArgument("--disable-gpu");
                 options.AddArgument("--no-sandbox");
                 options.AddArgument("--start-maximized");
