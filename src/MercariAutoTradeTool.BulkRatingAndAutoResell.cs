@@ -521,16 +521,16 @@ namespace AllInOneAutoMationTool
                 itemCount = webDriver.FindElements(OpenQA.Selenium.By.TagName("mer-list-item")).Count;
                 for (int i = 0; i < itemCount; i++)
                 {
-                    string name = webDriver.FindElements(OpenQA.Selenium.By.TagName("mer-list-item"))[i]
+                    string id = webDriver.FindElements(OpenQA.Selenium.By.TagName("mer-list-item"))[i]
                     .FindElement(OpenQA.Selenium.By.CssSelector("a[class='mypage-item-link has-button']"))
                     .GetAttribute("href");
                     // The ID is what remains of the transaction link after the prefix and slashes
                     // are removed.
-                    name = name.Replace("https://jp.mercari.com/transaction/", "");
-                    name = name.Replace("/", "");
-                    if (!selledItemIdList.Contains(name))
+                    id = id.Replace("https://jp.mercari.com/transaction/", "");
+                    id = id.Replace("/", "");
+                    if (!selledItemIdList.Contains(id))
                     {
-                        selledItemIdList.Add(name);
+                        selledItemIdList.Add(id);
                     }
                 }
                 // Pagination follows the next link while a page has items. An empty page switches
