@@ -584,8 +584,8 @@ namespace AllInOneAutoMationTool
                         {
                             // Each accountList entry is comma-separated, and its first field is
                             // the account name shown in comboBox28.
-                            string[] a0 = accountList[i].Split(',');
-                            if (a0[0] == comboBox28.Text)
+                            string[] fields = accountList[i].Split(',');
+                            if (fields[0] == comboBox28.Text)
                             {
                                 // After the last account, rotation wraps to the first one.
                                 if (i + 1 == accountList.Count)
@@ -606,8 +606,8 @@ namespace AllInOneAutoMationTool
                         {
                             for (int i = 0; i < accountList.Count; i++)
                             {
-                                string[] a0 = accountList[i].Split(',');
-                                randomAccountList.Add(a0[0]);
+                                string[] fields = accountList[i].Split(',');
+                                randomAccountList.Add(fields[0]);
                             }
                         }
                         Random r = new System.Random();
