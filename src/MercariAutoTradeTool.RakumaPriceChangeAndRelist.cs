@@ -86,10 +86,10 @@ namespace AllInOneAutoMationTool
 
 
                         //変更後金額が存在する場合
-                        int KAtoB = int.Parse(row.Cells[7].Value.ToString());
+                        int newPrice = int.Parse(row.Cells[7].Value.ToString());
                         // Only a positive new price is typed in. Zero or less sets the status
                         // text and leaves the row without confirming or submitting it.
-                        if (KAtoB > 0)
+                        if (newPrice > 0)
                         {
 
                             if (webDriver.FindElements(By.Id("sell_price")).Count > 0)
