@@ -664,8 +664,8 @@ namespace AllInOneAutoMationTool
 
 
                     WebClient wc = new WebClient();
-                    var hoge = webDriver.FindElement(By.Id("photoFrame"));
-                    var listItems = hoge.FindElements(By.TagName("img"));
+                    var photoFrame = webDriver.FindElement(By.Id("photoFrame"));
+                    var listItems = photoFrame.FindElements(By.TagName("img"));
                     int shotNo = 1;
                     List<string> imgPath = new List<string>();
                     // Every img with a non-empty src is downloaded into img\<item id>\1.jpg, 2.jpg
