@@ -477,7 +477,7 @@ namespace AllInOneAutoMationTool
             }
 
             //---------------メイン処理----------------
-            List<string> TargetID = new List<string>();
+            List<string> targetUrls = new List<string>();
             // Each line of the file becomes a target URL as it is, blank lines included; a line
             // that fails to load ends up as an error row below.
             if (textBox58.Text != "" && File.Exists(textBox58.Text))
@@ -485,7 +485,7 @@ namespace AllInOneAutoMationTool
                 StreamReader sr = new StreamReader(textBox58.Text);
                 while (sr.EndOfStream == false)
                 {
-                    TargetID.Add(sr.ReadLine());
+                    targetUrls.Add(sr.ReadLine());
                 }
                 sr.Close();
 
@@ -562,22 +562,22 @@ namespace AllInOneAutoMationTool
                         }
                     }
 
-                    TargetID.Add(table.FindElements(By.ClassName("media"))[i].FindElement(By.TagName("a")).GetAttribute("href"));
+                    targetUrls.Add(table.FindElements(By.ClassName("media"))[i].FindElement(By.TagName("a")).GetAttribute("href"));
 
                 }
             }
 
-            for (int i = 0; i < TargetID.Count; i++)
+            for (int i = 0; i < targetUrls.Count; i++)
             {
-                string targetURL = TargetID[i].Replace("https://item.fril.jp/", "");
+                string targetId = targetUrls[i].Replace("https://item.fril.jp/", "");
 
                 try
                 {
                     #region 
                     webDriver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(1);
-                    webDriver.Url = TargetID[i];
+                    webDriver.Url = targetUrls[i];
                     System.Threading.Thread.Sleep(2000);
-                    string URL="";
+                    string itemId="";
                     string 商品名 = "";
                     string 商品説明 = "";
                     string 販売価格 = "";
@@ -604,7 +604,7 @@ namespace AllInOneAutoMationTool
 
                     // The item id is taken from the URL after loading, so any redirect is
                     // reflected in the folder name and the grid key.
-                    URL = webDriver.Url.Replace("https://item.fril.jp/", "");
+                    itemId = webDriver.Url.Replace("https://item.fril.jp/", "");
 
                     if (webDriver.FindElements(By.ClassName("item__name")).Count > 0) { 商品名 = webDriver.FindElement(By.ClassName("item__name")).Text; }
                     // The first six characters of the description text are dropped. Shorter text
@@ -683,7 +683,7 @@ namespace AllInOneAutoMationTool
                             string Download = url;
                             // The folder is based on the process working directory, not the
                             // executable's location.
-                            string FolderPath = Environment.CurrentDirectory + "\\img\\" + URL;
+                            string FolderPath = Environment.CurrentDirectory + "\\img\\" + itemId;
 
                             if (!Directory.Exists(FolderPath))
                             {
@@ -692,7 +692,7 @@ namespace AllInOneAutoMationTool
                             string FilePath = FolderPath + "\\" + shotNo.ToString() + ".jpg";
                             // Stored paths are relative to the img folder. Only the first ten go
                             // into the grid, but all images are still downloaded.
-                            imgPath.Add("\\"+URL + "\\" + shotNo.ToString()+".jpg");
+                            imgPath.Add("\\"+itemId + "\\" + shotNo.ToString()+".jpg");
                             wc.DownloadFile(Download, FilePath);
                             shotNo++;
                         }
@@ -710,14 +710,14 @@ namespace AllInOneAutoMationTool
                     if (imgPath.Count > 9) { 画像10 = imgPath[9]; }
 
                     // The argument order must match the column order of dataGridView8.
-                    dataGridView8.Rows.Add(false, this.comboBox7.Text,URL,商品名, 商品説明, 商品のカテゴリー1, 商品のカテゴリー2, 商品のカテゴリー3, サイズ, ブランド, 状態, 配送料の負担, 配送の方法, 発送元の地域, 発送までの日数, 販売価格, 画像1, 画像2, 画像3, 画像4, 画像5,画像6,画像7,画像8,画像9,画像10);
+                    dataGridView8.Rows.Add(false, this.comboBox7.Text,itemId,商品名, 商品説明, 商品のカテゴリー1, 商品のカテゴリー2, 商品のカテゴリー3, サイズ, ブランド, 状態, 配送料の負担, 配送の方法, 発送元の地域, 発送までの日数, 販売価格, 画像1, 画像2, 画像3, 画像4, 画像5,画像6,画像7,画像8,画像9,画像10);
                     #endregion
                 }
                 catch
                 {
                     // An error row fills only the first four cells, using the id from the list
                     // rather than from the loaded page.
-                    dataGridView8.Rows.Add(false, "処理なし", targetURL,"取得エラー");
+                    dataGridView8.Rows.Add(false, "処理なし", targetId,"取得エラー");
                     dataGridView8.Rows[dataGridView8.Rows.Count - 1].DefaultCellStyle.BackColor = Color.Yellow;
                 }
 
