@@ -336,10 +336,10 @@ namespace AllInOneAutoMationTool
                     break;
                 }
             }
-            int tmp = 0;
+            int mediaCount = 0;
             // The loop leaves count equal to the number of media elements found.
-            tmp = webDriver.FindElement(By.Id("selling-container")).FindElements(By.ClassName("media")).Count;
-            for (int i = 0; i < tmp; i++)
+            mediaCount = webDriver.FindElement(By.Id("selling-container")).FindElements(By.ClassName("media")).Count;
+            for (int i = 0; i < mediaCount; i++)
             {
                 count++;
             }
@@ -371,9 +371,9 @@ namespace AllInOneAutoMationTool
                     break;
                 }
             }
-            tmp = 0;
-            tmp = webDriver.FindElement(By.Id("trading-container")).FindElements(By.ClassName("media")).Count;
-            for (int i = 0; i < tmp; i++)
+            mediaCount = 0;
+            mediaCount = webDriver.FindElement(By.Id("trading-container")).FindElements(By.ClassName("media")).Count;
+            for (int i = 0; i < mediaCount; i++)
             {
                 count++;
             }
@@ -402,9 +402,9 @@ namespace AllInOneAutoMationTool
                     break;
                 }
             }
-            tmp = 0;
-            tmp = webDriver.FindElement(By.Id("sold-container")).FindElements(By.ClassName("media")).Count;
-            for (int i = 0; i < tmp; i++)
+            mediaCount = 0;
+            mediaCount = webDriver.FindElement(By.Id("sold-container")).FindElements(By.ClassName("media")).Count;
+            for (int i = 0; i < mediaCount; i++)
             {
                 count++;
             }
@@ -413,8 +413,8 @@ namespace AllInOneAutoMationTool
 
             //購入中
             webDriver.Url = "https://fril.jp/buy";
-            tmp = webDriver.FindElements(By.ClassName("media")).Count;
-            for (int i = 0; i < tmp; i++)
+            mediaCount = webDriver.FindElements(By.ClassName("media")).Count;
+            for (int i = 0; i < mediaCount; i++)
             {
                 count++;
             }
@@ -424,8 +424,8 @@ namespace AllInOneAutoMationTool
             //購入済み
             action.MoveToElement(webDriver.FindElement(By.XPath(@"/html/body/div[2]/div/div/div/div/ul/li[2]/a")));
             webDriver.FindElement(By.XPath(@"/html/body/div[2]/div/div/div/div/ul/li[2]/a")).Click();
-            tmp = webDriver.FindElements(By.ClassName("media")).Count;
-            for (int i = 0; i < tmp; i++)
+            mediaCount = webDriver.FindElements(By.ClassName("media")).Count;
+            for (int i = 0; i < mediaCount; i++)
             {
                 count++;
             }
