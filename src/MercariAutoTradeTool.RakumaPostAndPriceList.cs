@@ -338,10 +338,10 @@ namespace AllInOneAutoMationTool
                             caption = webDriver.FindElement(By.ClassName("item__description")).Text;
                             // Only the last line of the description is kept. "A\nB\nC" gives "C",
                             // and a single-line description gives an empty caption.
-                            string[] problem_sentenceCRLF = caption.Replace("\r\n", "\n").Split('\n', '\r');
-                            if (problem_sentenceCRLF.Length > 1)
+                            string[] productDescriptionCRLF = caption.Replace("\r\n", "\n").Split('\n', '\r');
+                            if (productDescriptionCRLF.Length > 1)
                             {
-                              caption = problem_sentenceCRLF[problem_sentenceCRLF.Length - 1];
+                              caption = productDescriptionCRLF[productDescriptionCRLF.Length - 1];
                             }
                             else
                             {
