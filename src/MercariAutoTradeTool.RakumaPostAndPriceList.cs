@@ -224,7 +224,7 @@ namespace AllInOneAutoMationTool
         {
             bool selected = false;
             IWebElement brandGroup = webDriver.FindElement(By.ClassName("brand-all-list"));
-            ReadOnlyCollection<IWebElement> divCollection2 = null;
+            ReadOnlyCollection<IWebElement> methodDivs = null;
             ReadOnlyCollection<IWebElement> divCollection = webDriver.FindElements(By.TagName("div"));
             // With no divs, Count - 1 is -1 and the loop body never runs, so the method returns
             // false.
@@ -232,20 +232,20 @@ namespace AllInOneAutoMationTool
             {
                 if (divCollection[i].GetAttribute("id") == "select-delivery-method")
                 {
-                    // Once the container is found, divCollection2 stays set, so the inner scan
+                    // Once the container is found, methodDivs stays set, so the inner scan
                     // repeats for every later outer div until a match or the end.
-                    divCollection2 = divCollection[i].FindElements(By.TagName("div"));
+                    methodDivs = divCollection[i].FindElements(By.TagName("div"));
                 }
-                if (divCollection2 != null)
+                if (methodDivs != null)
                 {
-                    int num2 = checked(divCollection2.Count - 1);
-                    for (int j = 0; j <= num2; j = checked(j + 1))
+                    int lastMethodDiv = checked(methodDivs.Count - 1);
+                    for (int j = 0; j <= lastMethodDiv; j = checked(j + 1))
                     {
                         // This is true only when the class is not exactly "list-group-item" and
                         // the text contains deliveryMethod. The first such div is clicked.
-                        if (!(divCollection2[j].GetAttribute("class") == "list-group-item" || !divCollection2[j].Text.Contains(deliveryMethod)))
+                        if (!(methodDivs[j].GetAttribute("class") == "list-group-item" || !methodDivs[j].Text.Contains(deliveryMethod)))
                         {
-                            divCollection2[j].Click();
+                            methodDivs[j].Click();
                             Thread.Sleep(1000);
                             selected = true;
                             break;
