@@ -118,12 +118,12 @@ namespace AllInOneAutoMationTool
                 }
                 else if (webDriver.FindElements(By.CssSelector("span[slot='title']"))[spc].Text == "配送の方法")
                 {
-                    string productShipPrice = webDriver.FindElements(By.CssSelector("span[slot='body']"))[spc - 1].Text;
+                    string shippingMethod = webDriver.FindElements(By.CssSelector("span[slot='body']"))[spc - 1].Text;
                     // Normalises CRLF first so the split gives no empty pieces. Only the first
                     // line is kept, e.g. "A\nB" gives "A".
-                    productShipPrice = productShipPrice.Replace("\r\n", "\n");
-                    string[] productShipPriceArray = productShipPrice.Split('\n', '\r');
-                    dgvr.Cells[12].Value = productShipPriceArray[0];
+                    shippingMethod = shippingMethod.Replace("\r\n", "\n");
+                    string[] shippingMethodLines = shippingMethod.Split('\n', '\r');
+                    dgvr.Cells[12].Value = shippingMethodLines[0];
 
 
                 }
