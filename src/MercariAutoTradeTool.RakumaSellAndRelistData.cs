@@ -83,22 +83,22 @@ namespace AllInOneAutoMationTool
                 // at the same index as its title.
                 if (productInfoDiv.FindElements(By.CssSelector("span[slot='title']"))[spc].Text == "カテゴリー")
                 {
-                    IWebElement liTag = productInfoDiv.FindElements(By.CssSelector("div[slot='body']"))[spc];
+                    IWebElement categoryBody = productInfoDiv.FindElements(By.CssSelector("div[slot='body']"))[spc];
 
-                    if (liTag.FindElements(By.TagName("a")).Count > 0)
+                    if (categoryBody.FindElements(By.TagName("a")).Count > 0)
                     {
-                        dgvr.Cells[5].Value = liTag.FindElements(By.TagName("a"))[0].Text;
+                        dgvr.Cells[5].Value = categoryBody.FindElements(By.TagName("a"))[0].Text;
                     }
 
-                    if (liTag.FindElements(By.TagName("a")).Count > 1)
+                    if (categoryBody.FindElements(By.TagName("a")).Count > 1)
                     {
-                        dgvr.Cells[6].Value = liTag.FindElements(By.TagName("a"))[1].Text;
+                        dgvr.Cells[6].Value = categoryBody.FindElements(By.TagName("a"))[1].Text;
                     }
 
 
-                    if (liTag.FindElements(By.TagName("a")).Count > 2)
+                    if (categoryBody.FindElements(By.TagName("a")).Count > 2)
                     {
-                        dgvr.Cells[7].Value = liTag.FindElements(By.TagName("a"))[2].Text;
+                        dgvr.Cells[7].Value = categoryBody.FindElements(By.TagName("a"))[2].Text;
                     }
                 }
                 else if (productInfoDiv.FindElements(By.CssSelector("span[slot='title']"))[spc].Text == "商品のサイズ")
@@ -158,18 +158,18 @@ namespace AllInOneAutoMationTool
                 if (DateTime.Now >= oTime) return false;
             }
             WebClient wc = new WebClient();
-            IWebElement ulTag = webDriver.FindElement(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']"));
-            ReadOnlyCollection<IWebElement> aTags = ulTag.FindElements(By.TagName("mer-item-thumbnail"));
+            IWebElement thumbnailContainer = webDriver.FindElement(By.CssSelector("div[data-testid='vertical-thumbnail-scroll']"));
+            ReadOnlyCollection<IWebElement> thumbnails = thumbnailContainer.FindElements(By.TagName("mer-item-thumbnail"));
             int imgCount = 1;
             List<string> imagePathsList = new List<string>();
             // The client is disposed on every exit of the loop.
             using (wc)
-            foreach (IWebElement aTag in aTags)
+            foreach (IWebElement thumbnail in thumbnails)
             {
                 string imgMainUrl = "";
                 // Thumbnails with an empty src are skipped. They do not advance imgCount, so the
                 // file numbers stay gapless.
-                imgMainUrl = Microsoft.VisualBasic.Strings.Trim(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(aTag.GetAttribute("src")));
+                imgMainUrl = Microsoft.VisualBasic.Strings.Trim(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(thumbnail.GetAttribute("src")));
                 if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(imgMainUrl, "", false) != 0)
                 {
                     // Cuts the query string at the last '?', e.g. "a.jpg?123" gives "a.jpg". The
