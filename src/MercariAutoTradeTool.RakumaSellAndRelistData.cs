@@ -553,12 +553,12 @@ namespace AllInOneAutoMationTool
 
             List<string> urlList = new List<string>();
 
-            int idx = 0;
+            int mediaCount = 0;
             IWebElement searchedResultListDiv = webDriver.FindElement(By.Id("selling-container"));
             // The count is taken once. Items are queried again by index inside the loop.
-            idx = searchedResultListDiv.FindElements(By.ClassName("media")).Count;
+            mediaCount = searchedResultListDiv.FindElements(By.ClassName("media")).Count;
 
-            for (int s = 0; s < idx; s++)
+            for (int s = 0; s < mediaCount; s++)
             {
                 string itemName = searchedResultListDiv.FindElements(By.ClassName("media"))[s].FindElement(By.ClassName("media-heading")).Text;
 
