@@ -785,7 +785,7 @@ namespace AllInOneAutoMationTool
                         data = sr.ReadLine().Split(',');
                         for (int i = 0; i < dataGridView7.Rows.Count; i++)
                         {
-                            DataGridViewRow dataGridViewRow = (DataGridViewRow)dataGridView7.Rows[i];
+                            DataGridViewRow dataGridViewRow = dataGridView7.Rows[i];
 
                             // Column 1 holds the item ID, so it is the join key. Each CSV field k
                             // maps back to grid column k+1, because export starts at column 1. A

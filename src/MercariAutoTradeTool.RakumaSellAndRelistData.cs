@@ -169,7 +169,7 @@ namespace AllInOneAutoMationTool
                 string imgMainUrl = "";
                 // Thumbnails with an empty src are skipped. They do not advance imgCount, so the
                 // file numbers stay gapless.
-                imgMainUrl = Microsoft.VisualBasic.Strings.Trim(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(thumbnail.GetAttribute("src")));
+                imgMainUrl = Microsoft.VisualBasic.Strings.Trim(thumbnail.GetAttribute("src"));
                 if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(imgMainUrl, "", false) != 0)
                 {
                     // Cuts the query string at the last '?', e.g. "a.jpg?123" gives "a.jpg". The
