@@ -394,7 +394,6 @@ namespace AllInOneAutoMationTool
 					src = thumbnail.GetAttribute("src");
 					if (src != "" && src != null)
 					{
-						string imageUrl = src;
 						// File names use the product code, or the item id when there is none, for
 						// example img\A-102\A-102_1.jpg. The grid stores the path relative to the
 						// img folder. Two listings with the same code write to the same folder and
@@ -412,7 +411,7 @@ namespace AllInOneAutoMationTool
 						imagePaths.Add("\\" + productCode + "\\" + productCode + "_" + imageIndex + ".jpg");
 						// If a download fails, the exception aborts the whole run, and rows
 						// already added stay in the grid.
-						webClient.DownloadFile(imageUrl, imageFile);
+						webClient.DownloadFile(src, imageFile);
 						imageIndex++;
 					}
 				}

@@ -680,7 +680,6 @@ namespace AllInOneAutoMationTool
 
                         if (url != "" && url != null)
                         {
-                            string Download = url;
                             // The folder is based on the process working directory, not the
                             // executable's location.
                             string FolderPath = Environment.CurrentDirectory + "\\img\\" + itemId;
@@ -693,7 +692,7 @@ namespace AllInOneAutoMationTool
                             // Stored paths are relative to the img folder. Only the first ten go
                             // into the grid, but all images are still downloaded.
                             imgPath.Add("\\"+itemId + "\\" + shotNo.ToString()+".jpg");
-                            wc.DownloadFile(Download, FilePath);
+                            wc.DownloadFile(url, FilePath);
                             shotNo++;
                         }
                     }

@@ -176,7 +176,6 @@ namespace AllInOneAutoMationTool
                     // src must contain a '?'. With none, InStrRev returns 0 and Left is given a
                     // length of -1.
                     imgMainUrl = Strings.Left(imgMainUrl, (checked(Strings.InStrRev(imgMainUrl, "?", -1, Microsoft.VisualBasic.CompareMethod.Binary) - 1)));
-                    string url = imgMainUrl;
 
                     // Images go under img\<itemID>\ next to the executable.
                     string savepath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\img\\" + itemID;
@@ -195,7 +194,7 @@ namespace AllInOneAutoMationTool
                         {
                             try
                             {
-                                wc.DownloadFile(url, path);
+                                wc.DownloadFile(imgMainUrl, path);
                                 break;
                             }
                             catch (Exception ex)
