@@ -466,7 +466,7 @@ namespace AllInOneAutoMationTool
                     webDriver.Close();
                     webDriver.Quit();
 
-                    ((IDisposable)webDriver).Dispose();
+                    webDriver.Dispose();
                     webDriver = null;
                 }
 
@@ -747,7 +747,7 @@ namespace AllInOneAutoMationTool
                     webDriver.Close();
                     webDriver.Quit();
 
-                    ((IDisposable)webDriver).Dispose();
+                    webDriver.Dispose();
                     webDriver = null;
                 }
             }
@@ -799,7 +799,7 @@ namespace AllInOneAutoMationTool
                             webDriver.Close();
                             webDriver.Quit();
 
-                            ((IDisposable)webDriver).Dispose();
+                            webDriver.Dispose();
                             webDriver = null;
                         }
                     }
