@@ -703,7 +703,7 @@ namespace AllInOneAutoMationTool
             // name and in the download URL.
             string version = await GetResponseAsStringAsync(versionUri);
 
-            string directory = "chromedriver_" + version.ToString();
+            string directory = "chromedriver_" + version;
             chromeDriverPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), directory);
 
             string sourcePath = System.IO.Path.GetFullPath(System.IO.Path.Combine(chromeDriverPath, "chromedriver.exe"));
