@@ -55,7 +55,6 @@ namespace AllInOneAutoMationTool
                     // inclusive 1-based range "A～B". For example, "2～4" ticks row indices 1, 2 and
                     // 3.
                     string sellNo = runDgv.Rows[currentRowIndex].Cells[2].Value.ToString();
-                    List<DataGridViewRow> metList = new List<DataGridViewRow>();
                     if (sellNo == "全て")
                     {
                         for(int i = 0; i< dataGridView2.Rows.Count; i++)
