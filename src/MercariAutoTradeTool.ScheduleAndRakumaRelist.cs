@@ -443,13 +443,13 @@ namespace AllInOneAutoMationTool
                 ChromeDriverService driverService = ChromeDriverService.CreateDefaultService();
                 driverService.HideCommandPromptWindow = true;
                 ChromeOptions chromeOptions = new ChromeOptions();
-                string urlPath = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
+                string profilePath = "C:/Users/" + Environment.UserName + "/AppData/Local/Google/Chrome/User Data/";
                 if (textBox7.Text.Length > 0)
                 {
-                    urlPath = textBox7.Text;
+                    profilePath = textBox7.Text;
                 }
 
-                chromeOptions.AddArgument("user-data-dir=" + urlPath);
+                chromeOptions.AddArgument("user-data-dir=" + profilePath);
                 chromeOptions.AddArgument("--disable-gpu");
                 chromeOptions.AddArgument("--no-sandbox");
                 chromeOptions.AddArgument("--start-maximized");
