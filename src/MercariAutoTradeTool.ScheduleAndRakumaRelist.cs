@@ -458,10 +458,10 @@ namespace AllInOneAutoMationTool
                 webDriver = new ChromeDriver(driverService, chromeOptions);
             }
 
-            // cont1 turns false after the first handled row, so textBox31 seconds pass before
+            // firstRow turns false after the first handled row, so textBox31 seconds pass before
             // every handled row but the first. For example, three rows with "10" wait 20 seconds
             // in total.
-            bool cont1 = true;
+            bool firstRow = true;
             List<string> rakumaList = new List<string>();
 
             for (int i = 0; i < dataGridView8.Rows.Count; i++)
@@ -471,12 +471,12 @@ namespace AllInOneAutoMationTool
                 // Unticked rows and "処理なし" rows are skipped without triggering a wait.
                 if (bool.Parse(row.Cells[0].Value.ToString()) == false) continue;
                 if (process == "処理なし") continue;
-                if (cont1 == false)
+                if (firstRow == false)
                 {
                     int waitSec = int.Parse(textBox31.Text);
                     System.Threading.Thread.Sleep(1000 * waitSec);
                 }
-                cont1 = false;
+                firstRow = false;
                 if (process == "再出品")
                 {
                     try
