@@ -278,46 +278,46 @@ namespace AllInOneAutoMationTool
                     if (sell.Cells[7].Value != null && webDriver.FindElements(By.Id("status")).Count > 0 && sell.Cells[7].Value.ToString().Length > 0)
                     {
                         ReadOnlyCollection<IWebElement> anchors = webDriver.FindElements(By.Id("status"));
-                        SelectElement options4 = new SelectElement(anchors[0]);
+                        SelectElement select = new SelectElement(anchors[0]);
                         // SelectByText with partialMatch false needs the exact option text. A
                         // value that matches no option throws and abandons the row through the
                         // catch below, which marks the row yellow.
-                        options4.SelectByText(sell.Cells[7].Value.ToString(), false);
+                        select.SelectByText(sell.Cells[7].Value.ToString(), false);
                     }
 
                     if (sell.Cells[8].Value != null && webDriver.FindElements(By.Id("carriage")).Count > 0 && sell.Cells[8].Value.ToString().Length > 0)
                     {
-                        SelectElement options4 = new SelectElement(webDriver.FindElement(By.Id("carriage")));
-                        options4.SelectByText(sell.Cells[8].Value.ToString(), false);
+                        SelectElement select = new SelectElement(webDriver.FindElement(By.Id("carriage")));
+                        select.SelectByText(sell.Cells[8].Value.ToString(), false);
                     }
 
                     if (sell.Cells[9].Value != null && webDriver.FindElements(By.Id("delivery_method")).Count > 0 && sell.Cells[9].Value.ToString().Length > 0)
                     {
-                        IJavaScriptExecutor js4 = (IJavaScriptExecutor)webDriver;
+                        IJavaScriptExecutor js = (IJavaScriptExecutor)webDriver;
                         // The value is passed as arguments[0] rather than spliced into the script,
                         // so quotes or newlines in the cell cannot break the script. Only the
                         // element's visible text is set.
-                        js4.ExecuteScript("document.getElementById('delivery_method').innerText=arguments[0];", sell.Cells[9].Value.ToString());
+                        js.ExecuteScript("document.getElementById('delivery_method').innerText=arguments[0];", sell.Cells[9].Value.ToString());
                     }
 
                     if (sell.Cells[10].Value != null && webDriver.FindElements(By.Id("delivery_area")).Count > 0 && sell.Cells[10].Value.ToString().Length > 0)
                     {
-                        SelectElement options4 = new SelectElement(webDriver.FindElement(By.Id("delivery_area")));
-                        options4.SelectByText(sell.Cells[10].Value.ToString(), false);
+                        SelectElement select = new SelectElement(webDriver.FindElement(By.Id("delivery_area")));
+                        select.SelectByText(sell.Cells[10].Value.ToString(), false);
                     }
 
                     if (sell.Cells[11].Value != null && webDriver.FindElements(By.Id("delivery_date")).Count > 0 && sell.Cells[11].Value.ToString().Length > 0)
                     {
-                        SelectElement options4 = new SelectElement(webDriver.FindElement(By.Id("delivery_date")));
-                        options4.SelectByText(sell.Cells[11].Value.ToString(), false);
+                        SelectElement select = new SelectElement(webDriver.FindElement(By.Id("delivery_date")));
+                        select.SelectByText(sell.Cells[11].Value.ToString(), false);
                     }
 
                     // Only the exact value "あり" selects the option. Any other value leaves the
                     // page default.
                     if (sell.Cells[12].Value != null && sell.Cells[12].Value.ToString() == "あり" && webDriver.FindElements(By.Id("request_required")).Count > 0)
                     {
-                        SelectElement options4 = new SelectElement(webDriver.FindElement(By.Id("request_required")));
-                        options4.SelectByText("あり", false);
+                        SelectElement select = new SelectElement(webDriver.FindElement(By.Id("request_required")));
+                        select.SelectByText("あり", false);
                     }
 
                     if (sell.Cells[13].Value != null && webDriver.FindElements(By.Id("sell_price")).Count > 0 && sell.Cells[13].Value.ToString().Length > 0)
