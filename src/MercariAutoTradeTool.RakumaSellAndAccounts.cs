@@ -277,8 +277,8 @@ namespace AllInOneAutoMationTool
 
                     if (sell.Cells[7].Value != null && webDriver.FindElements(By.Id("status")).Count > 0 && sell.Cells[7].Value.ToString().Length > 0)
                     {
-                        ReadOnlyCollection<IWebElement> anchors = webDriver.FindElements(By.Id("status"));
-                        SelectElement select = new SelectElement(anchors[0]);
+                        ReadOnlyCollection<IWebElement> statusElements = webDriver.FindElements(By.Id("status"));
+                        SelectElement select = new SelectElement(statusElements[0]);
                         // SelectByText with partialMatch false needs the exact option text. A
                         // value that matches no option throws and abandons the row through the
                         // catch below, which marks the row yellow.
