@@ -402,14 +402,14 @@ namespace AllInOneAutoMationTool
                 }
                 DateTime dtSDay = DateTime.Now.AddDays(sDay);
                 string strDayW = " (" + dtSDay.ToString("ddd") + ")/";
-                string shipingDate = dtSDay.ToString("M月dd日") + strDayW + comboBox14.Text;
+                string closingDate = dtSDay.ToString("M月dd日") + strDayW + comboBox14.Text;
                 if (textBox50.Text.Length > 0)
                 {
-                    dataGridView12.Rows.Insert(insertAt++, true, listingId, title, descp, "", brand, size, state, placeOfOrigin, shiping, shipingMethod, shipingDay, shipingDate, kind, price, price, img1, img2, img3, img4, img5, img6, img7, img8, img9, img10);
+                    dataGridView12.Rows.Insert(insertAt++, true, listingId, title, descp, "", brand, size, state, placeOfOrigin, shiping, shipingMethod, shipingDay, closingDate, kind, price, price, img1, img2, img3, img4, img5, img6, img7, img8, img9, img10);
                 }
                 else
                 {
-                    dataGridView12.Rows.Add(true, listingId, title, descp, "", brand, size, state, placeOfOrigin, shiping, shipingMethod, shipingDay, shipingDate, kind, price, price, img1, img2, img3, img4, img5, img6, img7, img8, img9, img10);
+                    dataGridView12.Rows.Add(true, listingId, title, descp, "", brand, size, state, placeOfOrigin, shiping, shipingMethod, shipingDay, closingDate, kind, price, price, img1, img2, img3, img4, img5, img6, img7, img8, img9, img10);
                 }
 
             }
@@ -675,8 +675,8 @@ namespace AllInOneAutoMationTool
                     }
                     DateTime dtSDay = DateTime.Now.AddDays(sDay);
                     string strDayW = " (" + dtSDay.ToString("ddd") + ")/";
-                    string shipingDate = dtSDay.ToString("M月dd日") + strDayW + comboBox14.Text;
-                    row.Cells[12].Value = shipingDate;
+                    string closingDate = dtSDay.ToString("M月dd日") + strDayW + comboBox14.Text;
+                    row.Cells[12].Value = closingDate;
                 }
                 else if (comboBox15.Text == "サイズ")
                 {
