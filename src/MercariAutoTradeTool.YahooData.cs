@@ -343,12 +343,12 @@ namespace AllInOneAutoMationTool
                         {
                             studiouser_id = listingId;
                         }
-                        string btnFolder = Environment.CurrentDirectory + "\\img\\" + studiouser_id;
-                        if (!Directory.Exists(btnFolder))
+                        string imageFolder = Environment.CurrentDirectory + "\\img\\" + studiouser_id;
+                        if (!Directory.Exists(imageFolder))
                         {
-                            Directory.CreateDirectory(btnFolder);
+                            Directory.CreateDirectory(imageFolder);
                         }
-                        string imagePath = btnFolder + "\\" + studiouser_id + "_" + imgNum.ToString() + ".jpg";
+                        string imagePath = imageFolder + "\\" + studiouser_id + "_" + imgNum.ToString() + ".jpg";
                         lsImages.Add("\\" + studiouser_id + "\\" + studiouser_id + "_" + imgNum.ToString() + ".jpg");
                         wc.DownloadFile(wIconUrl, imagePath);
                         imgNum += 1;
