@@ -179,7 +179,7 @@ namespace AllInOneAutoMationTool
                 string brand = "";
                 string price = "";
                 string kind = "";
-                string studiouser_id = "";
+                string imageId = "";
                 if (radioButton1.Checked)
                 {
                     kind = "オークション";
@@ -339,17 +339,17 @@ namespace AllInOneAutoMationTool
                     if (imgUrl != "" && imgUrl != null)
                     {
                         string wIconUrl = imgUrl;
-                        if (studiouser_id == "")
+                        if (imageId == "")
                         {
-                            studiouser_id = listingId;
+                            imageId = listingId;
                         }
-                        string imageFolder = Environment.CurrentDirectory + "\\img\\" + studiouser_id;
+                        string imageFolder = Environment.CurrentDirectory + "\\img\\" + imageId;
                         if (!Directory.Exists(imageFolder))
                         {
                             Directory.CreateDirectory(imageFolder);
                         }
-                        string imagePath = imageFolder + "\\" + studiouser_id + "_" + imgNum.ToString() + ".jpg";
-                        lsImages.Add("\\" + studiouser_id + "\\" + studiouser_id + "_" + imgNum.ToString() + ".jpg");
+                        string imagePath = imageFolder + "\\" + imageId + "_" + imgNum.ToString() + ".jpg";
+                        lsImages.Add("\\" + imageId + "\\" + imageId + "_" + imgNum.ToString() + ".jpg");
                         wc.DownloadFile(wIconUrl, imagePath);
                         imgNum += 1;
                     }
