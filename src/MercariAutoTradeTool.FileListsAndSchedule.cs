@@ -39,12 +39,12 @@ namespace AllInOneAutoMationTool
                 {
                     for (int j = 0; j <= (dataGrid.Columns.Count) - 1; j++)
                     {
-                        String aa = "";
+                        String cellText = "";
                         if (dataGrid.Rows[i].Cells[j].Value != null)
                         {
-                            aa = dataGrid.Rows[i].Cells[j].Value.ToString();
+                            cellText = dataGrid.Rows[i].Cells[j].Value.ToString();
                         }
-                        array[i, j] = aa;
+                        array[i, j] = cellText;
                     }
                 }
 
