@@ -557,7 +557,6 @@ namespace AllInOneAutoMationTool
             // ToShortDateString and DateTime.Parse both use the current culture, so the date
             // round-trips in the same format.
             DateTime wkdat = DateTime.Parse(StartDatePicker.Value.ToShortDateString() + " " + starttime);
-            DateTime wkdat2 = wkdat.AddDays(1);
             while (true)
             {
 

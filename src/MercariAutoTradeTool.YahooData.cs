@@ -338,7 +338,6 @@ namespace AllInOneAutoMationTool
                     imgUrl = liThumbnail.GetAttribute("src");
                     if (imgUrl != "" && imgUrl != null)
                     {
-                        string wIconUrl = imgUrl;
                         if (imageId == "")
                         {
                             imageId = listingId;
@@ -350,7 +349,7 @@ namespace AllInOneAutoMationTool
                         }
                         string imagePath = imageFolder + "\\" + imageId + "_" + imgNum.ToString() + ".jpg";
                         lsImages.Add("\\" + imageId + "\\" + imageId + "_" + imgNum.ToString() + ".jpg");
-                        wc.DownloadFile(wIconUrl, imagePath);
+                        wc.DownloadFile(imgUrl, imagePath);
                         imgNum += 1;
                     }
                 }
