@@ -300,10 +300,8 @@ namespace AllInOneAutoMationTool
             // code page.
             System.IO.StreamWriter writeFile = new System.IO.StreamWriter(csvPath, false, System.Text.Encoding.Default);
 
-            int itemCnt = 0;
-
             // One line is written per "media" element: the href of its first link.
-            itemCnt = resultLists.FindElements(By.ClassName("media")).Count;
+            int itemCnt = resultLists.FindElements(By.ClassName("media")).Count;
 
             // The writer is closed even when a lookup throws.
             using (writeFile)
@@ -404,9 +402,7 @@ namespace AllInOneAutoMationTool
 
             System.IO.StreamWriter writeFile = new System.IO.StreamWriter(csvPath, false, System.Text.Encoding.Default);
 
-            int itemCnt = 0;
-
-            itemCnt = resultLists.FindElements(By.ClassName("media")).Count;
+            int itemCnt = resultLists.FindElements(By.ClassName("media")).Count;
 
             // The writer is closed even when a lookup throws.
             using (writeFile)
@@ -551,9 +547,8 @@ namespace AllInOneAutoMationTool
                 return;
             }
 
-            int fromcnt = 0;
             int endcnt = 0;
-            fromcnt = Int32.Parse(textBox63.Text);
+            int fromcnt = Int32.Parse(textBox63.Text);
             // ToShortDateString and DateTime.Parse both use the current culture, so the date
             // round-trips in the same format.
             DateTime wkdat = DateTime.Parse(StartDatePicker.Value.ToShortDateString() + " " + starttime);

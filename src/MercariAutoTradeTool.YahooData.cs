@@ -54,8 +54,7 @@ namespace AllInOneAutoMationTool
                 webDriver.Url = textBox57.Text;
                 while (true)
                 {
-                    int count = 0;
-                    count = webDriver.FindElements(By.ClassName("items-box")).Count;
+                    int count = webDriver.FindElements(By.ClassName("items-box")).Count;
                     for (int i = 0; i < count; i++)
                     {
                         lsResult.Add(webDriver.FindElements(By.ClassName("items-box"))[i].FindElement(By.TagName("a")).GetAttribute("href"));
@@ -94,9 +93,8 @@ namespace AllInOneAutoMationTool
                 //出品中一覧取得
                 while (true)
                 {
-                    int count = 0;
                     bool reachedLast = false;
-                    count = webDriver.FindElements(By.TagName("mer-list-item")).Count;
+                    int count = webDriver.FindElements(By.TagName("mer-list-item")).Count;
                     for (int i = 0; i < count; i++)
                     {
                         if (textBox50.Text.Length > 0 && webDriver.FindElements(By.TagName("mer-list-item"))[i].GetAttribute("href").Contains(textBox50.Text))
@@ -334,8 +332,7 @@ namespace AllInOneAutoMationTool
                 using (wc)
                 foreach (IWebElement liThumbnail in liThumbnails)
                 {
-                    string imgUrl = "";
-                    imgUrl = liThumbnail.GetAttribute("src");
+                    string imgUrl = liThumbnail.GetAttribute("src");
                     if (imgUrl != "" && imgUrl != null)
                     {
                         if (imageId == "")
