@@ -711,8 +711,7 @@ namespace AllInOneAutoMationTool
 
                 Thread.Sleep(5000);
                 List<string> hrefList = new List<string>();
-                int mercariCount = 0;
-                mercariCount = currentListing.FindElements(By.TagName("mer-list-item")).Count;
+                int mercariCount = currentListing.FindElements(By.TagName("mer-list-item")).Count;
 
                 for (int i = 0; i < mercariCount; i++)
                 {

@@ -459,8 +459,7 @@ namespace AllInOneAutoMationTool
                         foreach (IWebElement element in elements)
                         {
                             //画像ダウンロード
-                            string sSrc = "";
-                            sSrc = element.GetAttribute("src");
+                            string sSrc = element.GetAttribute("src");
 
                             if (sSrc != "" && sSrc != null)
                             {
@@ -558,8 +557,7 @@ namespace AllInOneAutoMationTool
 
                 while (true)
                 {
-                    int Count = 0;
-                    Count = webDriver.FindElements(OpenQA.Selenium.By.TagName("mer-list-item")).Count;
+                    int Count = webDriver.FindElements(OpenQA.Selenium.By.TagName("mer-list-item")).Count;
                     for (int i = 0; i < Count; i++)
                     {
                         try

@@ -310,9 +310,8 @@ namespace AllInOneAutoMationTool
                 Thread.Sleep(5000);
 
                 var itemUrlList = new List<string>();
-                var count2 = 0;
 
-                count2 = listArea.FindElements(OpenQA.Selenium.By.TagName("mer-list-item")).Count;
+                var count2 = listArea.FindElements(OpenQA.Selenium.By.TagName("mer-list-item")).Count;
 
 
                 for (var i = 1; i < count2; i++)
