@@ -108,8 +108,7 @@ namespace AllInOneAutoMationTool
 
             // The list is counted only after the expansion loop above has finished.
             System.Threading.Thread.Sleep(5000);
-            int itemCount = 0;
-            itemCount = itemList.FindElements(OpenQA.Selenium.By.TagName("mer-list-item")).Count;
+            int itemCount = itemList.FindElements(OpenQA.Selenium.By.TagName("mer-list-item")).Count;
 
             for (int i = 0; i < itemCount; i++)
             {
@@ -517,8 +516,7 @@ namespace AllInOneAutoMationTool
             webDriver.Url = "https://jp.mercari.com/mypage/listings/in_progress";
             while (true)
             {
-                int itemCount = 0;
-                itemCount = webDriver.FindElements(OpenQA.Selenium.By.TagName("mer-list-item")).Count;
+                int itemCount = webDriver.FindElements(OpenQA.Selenium.By.TagName("mer-list-item")).Count;
                 for (int i = 0; i < itemCount; i++)
                 {
                     string id = webDriver.FindElements(OpenQA.Selenium.By.TagName("mer-list-item"))[i]

@@ -68,8 +68,7 @@ namespace AllInOneAutoMationTool
                 webDriver.Url = "https://jp.mercari.com/mypage/listings";
                 while (true)
                 {
-                    int count = 0;
-                    count = webDriver.FindElements(By.TagName("mer-list-item")).Count;
+                    int count = webDriver.FindElements(By.TagName("mer-list-item")).Count;
                     for (int i = 0; i < count; i++)
                     {
                         try
@@ -127,8 +126,7 @@ namespace AllInOneAutoMationTool
                 webDriver.Url = "https://jp.mercari.com/mypage/listings/completed";
                 while (true)
                 {
-                    int count = 0;
-                    count = webDriver.FindElements(By.TagName("mer-list-item")).Count;
+                    int count = webDriver.FindElements(By.TagName("mer-list-item")).Count;
                     for (int i = 0; i < count; i++)
                     {
                         try
@@ -211,8 +209,7 @@ namespace AllInOneAutoMationTool
                     }
                 }
                 Thread.Sleep(5000);
-                int count = 0;
-                count = element.FindElements(By.TagName("mer-list-item")).Count;
+                int count = element.FindElements(By.TagName("mer-list-item")).Count;
                 for (int i = 0; i < count; i++)
                 {
                     IWebElement item_elm = element.FindElements(By.TagName("mer-list-item"))[i];
