@@ -61,8 +61,7 @@ namespace AllInOneAutoMationTool
 			bool reachedLastFetched = false;
 			while (true)
 			{
-				int itemCount = 0;
-				itemCount = webDriver.FindElements(By.TagName("mer-list-item")).Count;
+				int itemCount = webDriver.FindElements(By.TagName("mer-list-item")).Count;
 				for (int i = 0; i < itemCount; i++)
 				{
 					// Scanning stops at the first listing whose URL contains the saved id, because
@@ -390,8 +389,7 @@ namespace AllInOneAutoMationTool
 				using (webClient)
 				foreach (IWebElement thumbnail in thumbnails)
 				{
-					string src = "";
-					src = thumbnail.GetAttribute("src");
+					string src = thumbnail.GetAttribute("src");
 					if (src != "" && src != null)
 					{
 						// File names use the product code, or the item id when there is none, for

@@ -675,8 +675,7 @@ namespace AllInOneAutoMationTool
                     using (wc)
                     foreach (IWebElement web in listItems)
                     {
-                        string url = "";
-                        url = web.GetAttribute("src");
+                        string url = web.GetAttribute("src");
 
                         if (url != "" && url != null)
                         {
