@@ -18,10 +18,10 @@ namespace AllInOneAutoMationTool
     {
         /// <summary>
         /// Reads rows from the sheet at sheetIndex and returns one ArrayList per row holding the
-        /// cells startColmn through lastColmn. For example, columns 2 to 5 give four values per
+        /// cells startColumn through lastColumn. For example, columns 2 to 5 give four values per
         /// row. Returns null when the file is missing or cannot be opened.
         /// </summary>
-        public ArrayList ExcelRead(string filePath, int sheetIndex, int startRow, int startColmn, int lastColmn)
+        public ArrayList ExcelRead(string filePath, int sheetIndex, int startRow, int startColumn, int lastColumn)
         {
 
             //ファイルを開く
@@ -48,7 +48,7 @@ namespace AllInOneAutoMationTool
             for (var rowIndex = startRow; rowIndex <= rowCount; rowIndex++)
             {
                 var rows = new ArrayList();
-                for (var colIndex = startColmn; colIndex <= lastColmn; colIndex++)
+                for (var colIndex = startColumn; colIndex <= lastColumn; colIndex++)
                 {
                     var data = aSheet.Cells[rowIndex, colIndex];
                     rows.Add(data.Value);
