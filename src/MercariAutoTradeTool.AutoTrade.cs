@@ -31,7 +31,7 @@ namespace AllInOneAutoMationTool
                 webDriver = null;
             }
             button26_Click(null, null);
-            getSelledItemIDListFromSpreedSheet();
+            getSelledItemIDListFromSpreadSheet();
 
             UserCredential credential;
             using (var stream = new FileStream("client_secret.json", FileMode.Open, FileAccess.Read))

@@ -425,12 +425,12 @@ namespace AllInOneAutoMationTool
                 return;
             }
             // Sold IDs must be loaded before the resell run starts.
-            getSelledItemIDListFromSpreedSheet();
+            getSelledItemIDListFromSpreadSheet();
             StartAutoResell();
 
         }
 
-        private void getSelledItemIDListFromSpreedSheet()
+        private void getSelledItemIDListFromSpreadSheet()
         {
             UserCredential credential;
 

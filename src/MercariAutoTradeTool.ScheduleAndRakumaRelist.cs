@@ -153,7 +153,7 @@ namespace AllInOneAutoMationTool
                 // later relist runs reuse the list already held.
                 if (selledItemIdList.Count==0)
                 {
-                    getSelledItemIDListFromSpreedSheet();
+                    getSelledItemIDListFromSpreadSheet();
 
                 }
                 StartAutoResell();
