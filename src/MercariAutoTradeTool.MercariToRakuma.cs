@@ -497,7 +497,7 @@ namespace AllInOneAutoMationTool
 			ReadOnlyCollection<IWebElement> subPanels = null;
 			ReadOnlyCollection<IWebElement> links = null;
 			panels = webDriver.FindElement(By.Id("select-category")).FindElements(By.TagName("div"));
-			int lastPanel = checked(panels.Count - 1);
+			int lastPanel = panels.Count - 1;
 			int i = 0;
 			while (i <= lastPanel)
 			{
@@ -515,7 +515,7 @@ namespace AllInOneAutoMationTool
 				{
 					break;
 				}
-				i = checked(i + 1);
+				i++;
 			}
 			if (!result)
 			{
@@ -526,7 +526,7 @@ namespace AllInOneAutoMationTool
 			if (subPanels != null && (links == null))
 			{
 				result = false;
-				int lastSubPanel = checked(subPanels.Count - 1);
+				int lastSubPanel = subPanels.Count - 1;
 				int j = 0;
 				while (j <= lastSubPanel)
 				{
@@ -538,7 +538,7 @@ namespace AllInOneAutoMationTool
 						links = subPanels[j].FindElements(By.TagName("div"))[0].FindElements(By.TagName("a"));
 						break;
 					}
-					j = checked(j + 1);
+					j++;
 				}
 			}
 			if (!result)
@@ -550,7 +550,7 @@ namespace AllInOneAutoMationTool
 			if (links != null)
 			{
 				result = false;
-				int lastLink = checked(links.Count - 1);
+				int lastLink = links.Count - 1;
 				int k = 0;
 				while (k <= lastLink)
 				{
@@ -561,7 +561,7 @@ namespace AllInOneAutoMationTool
 						Thread.Sleep(2000);
 						break;
 					}
-					k = checked(k + 1);
+					k++;
 				}
 			}
 			if (!result)
@@ -585,7 +585,7 @@ namespace AllInOneAutoMationTool
 			ReadOnlyCollection<IWebElement> sizeLinks = null;
 			ReadOnlyCollection<IWebElement> divs = null;
 			divs = webDriver.FindElements(By.TagName("div"));
-			int lastDiv = checked(divs.Count - 1);
+			int lastDiv = divs.Count - 1;
 			int i = 0;
 			while (i <= lastDiv)
 			{
@@ -595,7 +595,7 @@ namespace AllInOneAutoMationTool
 				}
 				if (sizeLinks != null)
 				{
-					int lastLink = checked(sizeLinks.Count - 1);
+					int lastLink = sizeLinks.Count - 1;
 					int j = 0;
 					while (j <= lastLink)
 					{
@@ -606,12 +606,12 @@ namespace AllInOneAutoMationTool
 							result = true;
 							break;
 						}
-						j = checked(j + 1);
+						j++;
 					}
 				}
 				if (!result)
 				{
-					i = checked(i + 1);
+					i++;
 					continue;
 				}
 				break;
@@ -634,8 +634,8 @@ namespace AllInOneAutoMationTool
 			bool result = false;
 			IWebElement brandList = webDriver.FindElement(By.ClassName("brand-all-list"));
 			ReadOnlyCollection<IWebElement> brandLinks = brandList.FindElements(By.TagName("a"));
-			int lastLink = checked(brandLinks.Count - 1);
-			for (int i = 0; i <= lastLink; i = checked(i + 1))
+			int lastLink = brandLinks.Count - 1;
+			for (int i = 0; i <= lastLink; i++)
 			{
 				// The outerHTML check skips links that have no alphabet-name element, so
 				// FindElement is only called on links that have one.

@@ -228,7 +228,7 @@ namespace AllInOneAutoMationTool
             ReadOnlyCollection<IWebElement> divCollection = webDriver.FindElements(By.TagName("div"));
             // With no divs, Count - 1 is -1 and the loop body never runs, so the method returns
             // false.
-            for (int i = 0; i <= checked(divCollection.Count - 1); i = checked(i + 1))
+            for (int i = 0; i <= divCollection.Count - 1; i++)
             {
                 if (divCollection[i].GetAttribute("id") == "select-delivery-method")
                 {
@@ -238,8 +238,8 @@ namespace AllInOneAutoMationTool
                 }
                 if (methodDivs != null)
                 {
-                    int lastMethodDiv = checked(methodDivs.Count - 1);
-                    for (int j = 0; j <= lastMethodDiv; j = checked(j + 1))
+                    int lastMethodDiv = methodDivs.Count - 1;
+                    for (int j = 0; j <= lastMethodDiv; j++)
                     {
                         // This is true only when the class is not exactly "list-group-item" and
                         // the text contains deliveryMethod. The first such div is clicked.

@@ -170,12 +170,12 @@ namespace AllInOneAutoMationTool
                 // Thumbnails with an empty src are skipped. They do not advance imgCount, so the
                 // file numbers stay gapless.
                 imgMainUrl = Microsoft.VisualBasic.Strings.Trim(thumbnail.GetAttribute("src"));
-                if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(imgMainUrl, "", false) != 0)
+                if (imgMainUrl != "")
                 {
                     // Cuts the query string at the last '?', e.g. "a.jpg?123" gives "a.jpg". The
                     // src must contain a '?'. With none, InStrRev returns 0 and Left is given a
                     // length of -1.
-                    imgMainUrl = Strings.Left(imgMainUrl, (checked(Strings.InStrRev(imgMainUrl, "?", -1, Microsoft.VisualBasic.CompareMethod.Binary) - 1)));
+                    imgMainUrl = Strings.Left(imgMainUrl, Strings.InStrRev(imgMainUrl, "?", -1, Microsoft.VisualBasic.CompareMethod.Binary) - 1);
 
                     // Images go under img\<itemID>\ next to the executable.
                     string savepath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\img\\" + itemID;
@@ -214,7 +214,7 @@ namespace AllInOneAutoMationTool
                     // The stored path is relative to the img folder and starts with a backslash,
                     // e.g. "\<itemID>\1.jpg".
                     imagePathsList.Add("\\" + itemID + "\\" + imgCount.ToString() + ".jpg");
-                    imgCount = checked(imgCount + 1);
+                    imgCount++;
                 }
             }
             // Only the first 10 paths go into cells 16 to 25. Further images are downloaded but
