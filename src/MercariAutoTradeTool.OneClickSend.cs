@@ -109,7 +109,7 @@ namespace AllInOneAutoMationTool
                     IWebElement itemElement = itemList.FindElements(By.TagName("mer-list-item"))[i];
                     // The third line of each item's text is its status. Items with fewer than
                     // three lines get an empty status and are skipped.
-                    string[] lines = itemElement.Text.Replace("\r\n", "\n").Split(new char[2] { '\n', '\r' });
+                    string[] lines = itemElement.Text.Replace("\r\n", "\n").Split('\n', '\r');
                     string status = "";
                     if (lines.Length > 2)
                     {
@@ -132,7 +132,7 @@ namespace AllInOneAutoMationTool
                     transactionId = webDriver.Url;
                     // The last path segment is the transaction id, e.g. ".../transaction/m123"
                     // gives "m123". The send loop rebuilds the URL from it.
-                    transactionId = transactionId.Split(new char[1] { '/' })[transactionId.Split(new char[1] { '/' }).Length - 1];
+                    transactionId = transactionId.Split('/')[transactionId.Split('/').Length - 1];
                     oTime = DateTime.Now.AddMinutes(1);
                     while (webDriver.FindElements(By.Id("transaction-sidebar")).Count == 0)
                     {
@@ -153,15 +153,15 @@ namespace AllInOneAutoMationTool
                         if (sidebar.FindElements(By.CssSelector("span[slot='title']"))[j].Text == "購入日時")
                         {
                             purchaseDate = sidebar.FindElements(By.CssSelector("span[slot='body']"))[j].Text;
-                            purchaseDate = purchaseDate.Split(new char[1] { ' ' })[0];
+                            purchaseDate = purchaseDate.Split(' ')[0];
                             continue;
                         }
-                        if (!(sidebar.FindElements(By.CssSelector("span[slot='title']"))[j].Text == "お届け先"))
+                        if (sidebar.FindElements(By.CssSelector("span[slot='title']"))[j].Text != "お届け先")
                         {
                             continue;
                         }
                         IWebElement body = sidebar.FindElements(By.CssSelector("span[slot='body']"))[j];
-                        string[] addressLines = body.Text.Replace("\r\n", "\n").Split(new char[2] { '\n', '\r' });
+                        string[] addressLines = body.Text.Replace("\r\n", "\n").Split('\n', '\r');
                         // The recipient name sits on the third or fourth line of the address. The
                         // fourth wins if both contain " 様". If neither does, the name stays empty.
                         if (addressLines.Length > 2)
@@ -206,7 +206,7 @@ namespace AllInOneAutoMationTool
                     });
                     string spreadsheetId = textBox74.Text;
                     spreadsheetId = spreadsheetId.Replace("https://docs.google.com/spreadsheets/d/", "");
-                    spreadsheetId = spreadsheetId.Split(new char[1] { '/' })[0];
+                    spreadsheetId = spreadsheetId.Split('/')[0];
                     string range = textBox73.Text + "!A2:Y";
                     Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.GetRequest getRequest = service.Spreadsheets.Values.Get(spreadsheetId, range);
                     ValueRange response = getRequest.Execute();
@@ -323,7 +323,7 @@ namespace AllInOneAutoMationTool
                     // Only rows whose status came from the sheet reach the shipping notice. If the
                     // sheet step was skipped, every row still holds 発送待ち, so only the chat message
                     // is sent.
-                    if (!(dataGridViewRow.Cells[4].Value.ToString() == "発送連絡待ち"))
+                    if (dataGridViewRow.Cells[4].Value.ToString() != "発送連絡待ち")
                     {
                         continue;
                     }
@@ -389,7 +389,7 @@ namespace AllInOneAutoMationTool
                         });
                         string spreadsheetId = textBox74.Text;
                         spreadsheetId = spreadsheetId.Replace("https://docs.google.com/spreadsheets/d/", "");
-                        spreadsheetId = spreadsheetId.Split(new char[1] { '/' })[0];
+                        spreadsheetId = spreadsheetId.Split('/')[0];
                         string sheetName = textBox73.Text;
                         List<IList<object>> updateValues = new List<IList<object>>
                         {
