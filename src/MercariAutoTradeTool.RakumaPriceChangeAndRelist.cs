@@ -371,7 +371,6 @@ namespace AllInOneAutoMationTool
                     break;
                 }
             }
-            mediaCount = 0;
             mediaCount = webDriver.FindElement(By.Id("trading-container")).FindElements(By.ClassName("media")).Count;
             for (int i = 0; i < mediaCount; i++)
             {
@@ -402,7 +401,6 @@ namespace AllInOneAutoMationTool
                     break;
                 }
             }
-            mediaCount = 0;
             mediaCount = webDriver.FindElement(By.Id("sold-container")).FindElements(By.ClassName("media")).Count;
             for (int i = 0; i < mediaCount; i++)
             {
